@@ -1,0 +1,25 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+
+[Serializable]
+public class ActionUnit
+{
+	public float time;
+	public UnityScript.Lang.Array zuhe;
+	public ActionUnit()
+	{
+		zuhe = new UnityScript.Lang.Array();
+	}
+	public override string ToString()
+	{
+		string ret = null;
+		int i = 0;
+		ret = RuntimeServices.op_Addition((object)time, ":");
+		for (i = 0; i < zuhe.length; i++)
+		{
+			ret = RuntimeServices.op_Addition(RuntimeServices.op_Addition(ret, zuhe[i]), ",");
+		}
+		return ret;
+	}
+}

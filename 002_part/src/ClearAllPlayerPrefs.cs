@@ -1,0 +1,11 @@
+using UnityEngine;
+ [System.Serializable]
+
+public class ClearAllPlayerPrefs : MonoBehaviour
+{
+	public void Awake ()
+	{
+		PlayerPrefs.DeleteAll ();
+		
+	}
+}

@@ -1,0 +1,28 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class GDialogLightTypeSel : MonoBehaviour
+{
+	public GameObject[] arr;
+	
+	public virtual void Update()
+	{
+		int i = default(int);
+		i = 0;
+		while (i < arr.Length){
+			if (i == GDialog.tabsel)
+			{
+				arr[i].gameObject.active = true;
+			}
+			else
+			{
+				arr[i].gameObject.active = false;
+			}
+			i++;
+		}
+	}
+	
+}

@@ -1,0 +1,201 @@
+/*
+ * Holds the gift shop catalog as three parallel static tables of three categories by five items:
+ * names, prices and affection values. Awake rebuilds all three and picks the price set by
+ * SceneData.curlevelStatic. The selection indices typeSel and itemSel, written by GiftTypeSel and
+ * GiftItemSel clicks, pick one cell through the three getters. The tables are static, so all
+ * instances share them and the last Awake to run wins.
+ */
+using System;
+using UnityEngine;
+
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+using Array = UnityScript.Lang.Array;
+[Serializable]
+public class GiftDialogData : MonoBehaviour
+{
+
+    /// <summary>
+    /// Row index into all three tables, valid 0 to 2. LightTypeSel highlights this index.
+    /// </summary>
+    public static int typeSel = 0;
+    /// <summary>
+    /// Column index within the row, valid 0 to 4.
+    /// </summary>
+    public static int itemSel = 0;
+    /// <summary>
+    /// These tables stay empty until an Awake runs, so the getters need an Awake first.
+    /// </summary>
+    public static Array itemNames = new Array();
+    public static Array itemPrices = new Array();
+    public static Array itemGoodfeels = new Array();
+    public virtual void Awake()
+    {
+        itemNames = new Array();
+        // Setting length to 3 pre-sizes the outer array so the three rows can be assigned by
+        // index.
+        itemNames.length = 3;
+        itemNames[0] = new Array();
+        itemNames[1] = new Array();
+        itemNames[2] = new Array();
+        Array xxx = null;
+        object tempVar = itemNames[0];
+        // The rows were just created as Arrays, so the cast branch is taken; Coerce would only run
+        // for other element types.
+        xxx = (Array) ((tempVar) is Array ?(Array)tempVar : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar, typeof(Array)));
+        xxx.length = 5;
+        xxx[0] = "银耳环";
+        xxx[1] = "金项链";
+        xxx[2] = "金手镯";
+        xxx[3] = "银项链";
+        xxx[4] = "碧玺";
+        object tempVar2 = itemNames[1];
+        xxx = (Array) ((tempVar2) is Array ?(Array)tempVar2 : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar2, typeof(Array)));
+        xxx.length = 5;
+        xxx[0] = "红酒";
+        xxx[1] = "果汁";
+        xxx[2] = "啤酒";
+        xxx[3] = "鸡尾酒";
+        xxx[4] = "橙汁";
+        object tempVar3 = itemNames[2];
+        xxx = (Array) ((tempVar3) is Array ?(Array)tempVar3 : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar3, typeof(Array)));
+        xxx.length = 5;
+        xxx[0] = "玫瑰";
+        xxx[1] = "菊花";
+        xxx[2] = "百合";
+        xxx[3] = "紫玫";
+        xxx[4] = "紫信";
+
+        itemPrices = new Array();
+        itemPrices.length = 3;
+        itemPrices[0] = new Array();
+        itemPrices[1] = new Array();
+        itemPrices[2] = new Array();
+        // Prices are fixed when Awake runs. A curlevelStatic of 1 gets the lower set and any other
+        // value gets the higher set, so a level change needs a fresh Awake.
+        if (SceneData.curlevelStatic == 1)
+        {
+            object tempVar4 = itemPrices[0];
+            xxx = (Array) ((tempVar4) is Array ?(Array)tempVar4 : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar4, typeof(Array)));
+            xxx.length = 5;
+            xxx[0] = 1200;
+            xxx[1] = 2100;
+            xxx[2] = 1500;
+            xxx[3] = 1200;
+            xxx[4] = 1800;
+            object tempVar5 = itemPrices[1];
+            xxx = (Array) ((tempVar5) is Array ?(Array)tempVar5 : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar5, typeof(Array)));
+            xxx.length = 5;
+            xxx[0] = 1500;
+            // The indices are written out of order, but all five are set. Row 1 holds 1500, 900,
+            // 1200, 1800, 900 for items 0 to 4.
+            xxx[3] = 1800;
+            xxx[2] = 1200;
+            xxx[1] = 900;
+            xxx[4] = 900;
+            object tempVar6 = itemPrices[2];
+            xxx = (Array) ((tempVar6) is Array ?(Array)tempVar6 : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar6, typeof(Array)));
+            xxx.length = 5;
+            xxx[0] = 1200;
+            xxx[1] = 600;
+            xxx[2] = 900;
+            xxx[3] = 1500;
+            xxx[4] = 600;
+        }
+        else
+        {
+            object tempVar7 = itemPrices[0];
+            xxx = (Array) ((tempVar7) is Array ?(Array)tempVar7 : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar7, typeof(Array)));
+            xxx.length = 5;
+            xxx[0] = 2000;
+            xxx[1] = 3600;
+            xxx[2] = 2500;
+            xxx[3] = 2000;
+            xxx[4] = 3200;
+            object tempVar8 = itemPrices[1];
+            xxx = (Array) ((tempVar8) is Array ?(Array)tempVar8 : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar8, typeof(Array)));
+            xxx.length = 5;
+            xxx[0] = 2600;
+            // Same pattern here: row 1 reads 2600, 1600, 2000, 3200, 1600.
+            xxx[3] = 3200;
+            xxx[2] = 2000;
+            xxx[1] = 1600;
+            xxx[4] = 1600;
+            object tempVar9 = itemPrices[2];
+            xxx = (Array) ((tempVar9) is Array ?(Array)tempVar9 : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar9, typeof(Array)));
+            xxx.length = 5;
+            xxx[0] = 2000;
+            xxx[1] = 1000;
+            xxx[2] = 1600;
+            xxx[3] = 2600;
+            xxx[4] = 1000;
+        }
+
+        itemGoodfeels = new Array();
+        itemGoodfeels.length = 3;
+        itemGoodfeels[0] = new Array();
+        itemGoodfeels[1] = new Array();
+        itemGoodfeels[2] = new Array();
+        object tempVar10 = itemGoodfeels[0];
+        xxx = (Array) ((tempVar10) is Array ?(Array)tempVar10 : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar10, typeof(Array)));
+        xxx.length = 5;
+        // Affection values can be negative and, unlike prices, do not depend on the level.
+        xxx[0] = -0.04f;
+        xxx[1] = 0.045f;
+        xxx[2] = 0.035f;
+        xxx[3] = -0.04f;
+        xxx[4] = 0.04f;
+        object tempVar11 = itemGoodfeels[1];
+        xxx = (Array) ((tempVar11) is Array ?(Array)tempVar11 : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar11, typeof(Array)));
+        xxx.length = 5;
+        xxx[0] = 0.035f;
+        xxx[3] = 0.04f;
+        xxx[2] = 0.03f;
+        xxx[1] = -0.03f;
+        xxx[4] = -0.03f;
+        object tempVar12 = itemGoodfeels[2];
+        xxx = (Array) ((tempVar12) is Array ?(Array)tempVar12 : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar12, typeof(Array)));
+        xxx.length = 5;
+        xxx[0] = 0.031f;
+        xxx[1] = -0.02f;
+        xxx[2] = 0.027f;
+        xxx[3] = 0.036f;
+        xxx[4] = -0.02f;
+    }
+
+    /// <summary>
+    /// Returns the boxed float at typeSel and itemSel, which callers must unbox. For example,
+    /// typeSel 1 and itemSel 3 give 0.04f.
+    /// </summary>
+    public static object getSelGoodfeel()
+    {
+        object tempVar = itemGoodfeels[typeSel];
+        Array xxx = (Array) ((tempVar) is Array ?(Array)tempVar : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar, typeof(Array)));
+        return xxx[itemSel];
+    } //-- function getSelGoodfeel
+    
+    /// <summary>
+    /// Same two-step lookup on the names table; for example, typeSel 2 and itemSel 0 return row 2's
+    /// first string.
+    /// </summary>
+    public static object getSelName()
+    {
+        object tempVar = itemNames[typeSel];
+        Array xxx = (Array) ((tempVar) is Array ?(Array)tempVar : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar, typeof(Array)));
+        return xxx[itemSel];
+
+    } //-- function getSelName
+
+    /// <summary>
+    /// Returns a boxed int. For typeSel 1 and itemSel 3 it yields 1800 when the level is 1, and
+    /// 3200 otherwise.
+    /// </summary>
+    public static object getSelPrice()
+    {
+        object tempVar = itemPrices[typeSel];
+        Array xxx = (Array) ((tempVar) is Array ?(Array)tempVar : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar, typeof(Array)));
+        return xxx[itemSel];
+
+    } //-- function getSelPrice
+
+}

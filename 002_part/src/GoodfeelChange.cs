@@ -1,0 +1,281 @@
+using UnityEngine;
+using System;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class GoodfeelChange : MonoBehaviour
+{
+	public static GameObject levelUpLabel;
+	public static GameObject levelDownLabel;
+	public static GameObject gameoverLabel;
+	public static GameObject cautionLabel;
+	public static GameObject goldAddLabel;
+	public static int maxFail = 3;
+	public static ParticleSystem goodparticle;
+	public static string feelDownAnimationName;
+	public static string feelUpAnimationName;
+	public static string levelDownAnimationName;
+	public static string girlName;
+	public static GameObject feelDownAnimation;
+	public static GameObject feelUpAnimation;
+	public static GameObject levelDownAnimation;
+	public static GameObject girl;
+	public static GameObject feelspriteParent;
+	public static GameObject centerAnchor;
+	public static bool prepared;
+	public static int heartlessCount;
+	public static AudioSource soundGoodfeelUp;
+	public static AudioSource soundGoodfeelDown;
+	public static AudioSource soundLevelUp;
+	public static AudioSource soundLevelDown;
+	public virtual void Start()
+	{
+		prepared = false;
+		GoodfeelChange.myprepare();
+	}
+	public static void myprepare()
+	{
+		GameObject obj = GameObject.Find("LevelupHeartSystem");
+		if (obj != null)
+			goodparticle = (ParticleSystem)obj.GetComponent("ParticleSystem");
+		object tmp = null;
+		if (!((tmp = InactiveManager.getObj("LevelUpLabel")) is GameObject)) tmp = RuntimeServices.Coerce(tmp, typeof(GameObject));
+		levelUpLabel = (GameObject)tmp;
+		object tmp0 = null;
+		if (!((tmp0 = InactiveManager.getObj("LevelDownLabel")) is GameObject)) tmp0 = RuntimeServices.Coerce(tmp0, typeof(GameObject));
+		levelDownLabel = (GameObject)tmp0;
+		object tmp1 = null;
+		if (!((tmp1 = InactiveManager.getObj("GameoverLabel")) is GameObject)) tmp1 = RuntimeServices.Coerce(tmp1, typeof(GameObject));
+		gameoverLabel = (GameObject)tmp1;
+		object tmp2 = null;
+		if (!((tmp2 = InactiveManager.getObj("CautionLabel")) is GameObject)) tmp2 = RuntimeServices.Coerce(tmp2, typeof(GameObject));
+		cautionLabel = (GameObject)tmp2;
+		object tmp3 = null;
+		if (!((tmp3 = InactiveManager.getObj("GoldAddLabel")) is GameObject)) tmp3 = RuntimeServices.Coerce(tmp3, typeof(GameObject));
+		goldAddLabel = (GameObject)tmp3;
+		feelDownAnimationName = "FeelDownAni";
+		feelUpAnimationName = "FeelUpAni";
+		levelDownAnimationName = "LevelDownAni";
+		girlName = "gf";
+		object tmp4 = null;
+		if (!((tmp4 = InactiveManager.getObj(feelDownAnimationName)) is GameObject)) tmp4 = RuntimeServices.Coerce(tmp4, typeof(GameObject));
+		feelDownAnimation = (GameObject)tmp4;
+		object tmp5 = null;
+		if (!((tmp5 = InactiveManager.getObj(feelUpAnimationName)) is GameObject)) tmp5 = RuntimeServices.Coerce(tmp5, typeof(GameObject));
+		feelUpAnimation = (GameObject)tmp5;
+		object tmp6 = null;
+		if (!((tmp6 = InactiveManager.getObj(levelDownAnimationName)) is GameObject)) tmp6 = RuntimeServices.Coerce(tmp6, typeof(GameObject));
+		levelDownAnimation = (GameObject)tmp6;
+		object tmp7 = null;
+		if (!((tmp7 = InactiveManager.getObj(girlName)) is GameObject)) tmp7 = RuntimeServices.Coerce(tmp7, typeof(GameObject));
+		girl = (GameObject)tmp7;
+		feelspriteParent = GameObject.Find("AnchorTopLeftXin");
+		centerAnchor = GameObject.Find("AnchorCenter");
+		heartlessCount = 0;
+		prepared = true;
+		GameObject tmp8 = null;
+		tmp8 = GameObject.Find("SoundGoodfeelUp");
+		soundGoodfeelUp = (AudioSource)tmp8.GetComponent("AudioSource");
+		tmp8 = GameObject.Find("SoundGoodfeelDown");
+		soundGoodfeelDown = (AudioSource)tmp8.GetComponent("AudioSource");
+		tmp8 = GameObject.Find("SoundLevelUp");
+		soundLevelUp = (AudioSource)tmp8.GetComponent("AudioSource");
+		tmp8 = GameObject.Find("SoundLevelDown");
+		soundLevelDown = (AudioSource)tmp8.GetComponent("AudioSource");
+	}
+	
+	public static void mychangeGoodfeel(float delta)
+	{
+		Debug.Log("Call GFC");
+		if (!prepared)
+			GoodfeelChange.myprepare();
+		int highLevel = PlayerData.getHighLevel();
+		float curfeel = PlayerData.getGoodfeeling();
+		GameObject sprite = null;
+		UISpriteAnimation sa = null;
+		TweenPosition tp = null;
+		TimeTweenBack ttb = null;
+		int timeScaleDuration = 3;
+		Debug.Log("GfC:highlevel " + highLevel + " curfeel:" + curfeel);
+		if (delta > 0)
+		{
+			if ((curfeel + delta) > 1.0f)
+			{
+				PlayerData.setHighLevel(highLevel + 1);
+				PlayerData.setGoodfeeling(0);
+				goodparticle.Play();
+				
+				if (levelUpLabel != null) 
+				{
+					tp = (TweenPosition)levelUpLabel.GetComponent("TweenPosition");
+					if (tp != null)
+    					tp.Play(true);
+                    ttb = (TimeTweenBack)levelUpLabel.GetComponent("TimeTweenBack");
+                    if (ttb != null)
+                        ttb.StartCoroutine(ttb.timeTweenBack(timeScaleDuration, false)); 
+				}
+				if (PlayerData.getHighLevel() > 5)
+				{
+					PlayerData.save();
+					LoadLevelWithProgress.levelname = "chahua3";
+        			Application.LoadLevelAsync("loading");
+				}
+				else if (soundLevelUp != null)
+					MySoundTool.PlaySound(soundLevelUp.clip);
+				MyAchievement.setAchieveProgressConditionAdd("gtaxinceshidengji", 1);					
+			}
+			else
+			{
+				PlayerData.setGoodfeeling(curfeel + delta);
+				sprite = (GameObject)GameObject.Instantiate(feelUpAnimation);
+				sa = (UISpriteAnimation)sprite.GetComponent("UISpriteAnimation");
+				sa.hideWhenFinished = 1;
+				sa.loopOnce = 1;
+				sprite.transform.parent = feelspriteParent.transform;
+				
+                int positionX = 100;
+				Vector3 sp = sprite.transform.localPosition;
+				sp.x = positionX;
+				sprite.transform.localPosition = sp;
+				int positionY = 0;
+				Vector3 _spriteLocalpos_ = sprite.transform.localPosition;
+				_spriteLocalpos_.y = positionY;
+				sprite.transform.localPosition = (_spriteLocalpos_);
+				
+				sprite.transform.localScale = new Vector3(1,1,1);
+				if (soundGoodfeelUp != null)
+				MySoundTool.PlaySound(soundGoodfeelUp.clip);
+				MyAchievement.setAchieveProgressConditionAdd("gtaxinceshi3", 1);
+			}
+		}
+		else
+		{
+			if ((curfeel + delta) <= 0)
+			{
+				GameObject tips = cautionLabel;
+				if (highLevel <= 1)
+				{
+					PlayerData.setGoodfeeling(0);
+					
+					heartlessCount++;
+					if (heartlessCount > maxFail)
+                    {
+						PlayerPrefs.DeleteAll(); // clean playerprefs    
+						tips = gameoverLabel;
+						MyAchievement.setAchieveProgressConditionAdd("gtaxinceshi7", 1);
+						girl.transform.LookAt(new Vector3(0,0,1000));
+					}
+					sprite = (GameObject)GameObject.Instantiate(levelDownAnimation);
+					sa = (UISpriteAnimation)sprite.GetComponent("UISpriteAnimation");
+					sa.hideWhenFinished = 1;
+					sa.loopOnce = 1;
+					sprite.transform.parent = centerAnchor.transform;
+					int positionX1 = 0;
+					Vector3 sp = sprite.transform.localPosition;
+					sp.x = positionX1;
+					sprite.transform.localPosition = sp;
+					int positionY = 0;
+					Vector3 _spriteLocalpos_ = sprite.transform.localPosition;
+					_spriteLocalpos_.y = positionY;
+					sprite.transform.localPosition = (_spriteLocalpos_);
+					
+					sprite.transform.localScale = new Vector3(1,1,1);
+					
+					if (tips != null) 
+					{
+						tp = (TweenPosition)tips.GetComponent("TweenPosition");
+						if (tp != null)
+    						tp.Play(true);
+						ttb = (TimeTweenBack)tips.GetComponent("TimeTweenBack");
+                    	if (ttb != null)
+                        	ttb.StartCoroutine(ttb.timeTweenBack(timeScaleDuration, false)); 
+						if (tips == gameoverLabel) {
+							if (ttb != null)
+								ttb.StartCoroutine(ttb.timeLoadScene(timeScaleDuration+1.8f, "kj"));
+						}
+	
+					}
+					if (soundLevelDown != null)
+						MySoundTool.PlaySound(soundLevelDown.clip);
+					MyAchievement.setAchieveProgressConditionAdd("gtaxinceshi7", 1);
+				}
+				else 
+				{
+					PlayerData.setHighLevel(highLevel-1);
+					PlayerData.setGoodfeeling(1);
+					sprite = (GameObject)GameObject.Instantiate(levelDownAnimation);
+					sa = (UISpriteAnimation)sprite.GetComponent("UISpriteAnimation");
+					sa.hideWhenFinished = 1;
+					sa.loopOnce = 1;
+					sprite.transform.parent = centerAnchor.transform;
+					
+					int positionX = 0;
+					Vector3 sp = sprite.transform.localPosition;
+					sp.x = positionX;
+					sprite.transform.localPosition = sp;
+					int positionY = 0;
+					Vector3 _spriteLocalpos_ = sprite.transform.localPosition;
+					_spriteLocalpos_.y = positionY;
+					sprite.transform.localPosition = (_spriteLocalpos_);
+					
+					sprite.transform.localScale = new Vector3(1,1,1);
+					if (levelDownLabel != null) 
+					{
+						tp = (TweenPosition)levelDownLabel.GetComponent("TweenPosition");
+						if (tp != null)
+    						tp.Play(true);
+                    	ttb = (TimeTweenBack)levelDownLabel.GetComponent("TimeTweenBack");
+                    	if (ttb != null)
+                        	ttb.StartCoroutine(ttb.timeTweenBack(timeScaleDuration, false)); 
+					}
+					if (soundLevelDown != null)
+						MySoundTool.PlaySound(soundLevelDown.clip);
+					MyAchievement.setAchieveProgressConditionAdd("gtaxinceshi7", 1);
+					
+				}
+			}
+			else
+			{
+				PlayerData.setGoodfeeling(curfeel + delta);
+				sprite = (GameObject)GameObject.Instantiate(feelDownAnimation);
+				sa = (UISpriteAnimation)sprite.GetComponent("UISpriteAnimation");
+				sa.hideWhenFinished = 1;
+				sa.loopOnce = 1;
+				sprite.transform.parent = feelspriteParent.transform;
+				
+                int positionX = 120;
+				Vector3 sp = sprite.transform.localPosition;
+				sp.x = positionX;
+				sprite.transform.localPosition = sp;
+				int positionY = 0;
+				Vector3 _spriteLocalpos_ = sprite.transform.localPosition;
+				_spriteLocalpos_.y = positionY;
+				sprite.transform.localPosition = (_spriteLocalpos_);
+				
+				sprite.transform.localScale = new Vector3(1,1,1);
+				
+				if (soundGoodfeelDown != null)
+					MySoundTool.PlaySound(soundGoodfeelDown.clip);
+				MyAchievement.setAchieveProgressConditionAdd("gtaxinceshi4", 1);
+			}
+		}
+	}
+	
+	// exampe use: GoodfeelChange.showAddGold([itemvalue]);
+	public static void showAddGold(string c)
+	{
+		TweenPosition tp = null;
+		TimeTweenBack ttb = null;
+		int timeScaleDuration = 3;
+		if (goldAddLabel != null) {
+			UILabel ul = (UILabel)goldAddLabel.GetComponent("UILabel");
+			ul.text = "增加金币：" + c;
+			tp = (TweenPosition)goldAddLabel.GetComponent("TweenPosition");
+			if (tp != null)
+    			tp.Play(true);
+            ttb = (TimeTweenBack)goldAddLabel.GetComponent("TimeTweenBack");
+            if (ttb != null)
+                ttb.StartCoroutine(ttb.timeTweenBack(timeScaleDuration, false)); 
+		}
+	}
+}

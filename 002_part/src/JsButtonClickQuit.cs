@@ -1,0 +1,20 @@
+using UnityEngine;
+ [System.Serializable]
+
+public class JsButtonClickQuit : MonoBehaviour
+{
+	public void Awake ()
+	{
+		
+		
+		
+		
+	}
+
+	public void OnClick ()
+	{
+		PlayerData.save ();
+		Application.Quit ();
+		
+	}
+}

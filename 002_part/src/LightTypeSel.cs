@@ -1,0 +1,28 @@
+/*
+ * Each frame, activates only the arr entry whose index equals GiftDialogData.typeSel. An
+ * out-of-range selection leaves all entries inactive.
+ */
+using System;
+using UnityEngine;
+
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+[Serializable]
+public class LightTypeSel : MonoBehaviour
+{
+
+    public GameObject[] arr;
+    public virtual void Update()
+    {
+        int i;
+        i = default(int);
+        for (i = 0; i < Extensions.get_length(arr); i++)
+        {
+            if (i == GiftDialogData.typeSel)
+                arr[i].gameObject.active = true;
+            else
+                arr[i].gameObject.active = false;
+        }
+    } //-- function Update
+
+}

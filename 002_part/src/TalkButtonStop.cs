@@ -1,0 +1,7 @@
+using System;
+using UnityScript.Lang;
+using UnityEngine;
+
+[System.Serializable]
+public class TalkButtonStop : MonoBehaviour{
+}

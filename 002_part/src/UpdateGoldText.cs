@@ -1,0 +1,12 @@
+using UnityEngine;
+
+
+public class UpdateGoldText: MonoBehaviour {
+	public  UILabel label;
+	
+	public virtual void  Update ()
+	{
+		label.text = PlayerData.getGold() + string.Empty;
+	}
+	
+}

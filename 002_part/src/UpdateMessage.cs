@@ -1,0 +1,16 @@
+using UnityEngine;
+
+using System;
+
+public class UpdateMessage: MonoBehaviour {
+	
+	
+	public UILabel label;
+	
+	public virtual void  Update (){
+	
+	  UnityScript.Lang.Array items=(UnityScript.Lang.Array)GiftDialogData.itemNames[(int)GiftDialogData.typeSel];
+	 
+	  label.text = (String)items[(int)GiftDialogData.itemSel];
+	}
+}

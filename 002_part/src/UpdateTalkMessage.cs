@@ -1,0 +1,14 @@
+using UnityEngine;
+
+using System;
+
+public class UpdateTalkMessage: MonoBehaviour {
+	
+	public UILabel label;
+	
+	public virtual void  Update (){
+	  UnityScript.Lang.Array items=(UnityScript.Lang.Array)TalkDialogData.itemNames[(int)TalkDialogData.typeSel];
+	 
+	  label.text = (String)items[(int)TalkDialogData.itemSel];
+	}
+}
