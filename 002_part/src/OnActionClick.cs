@@ -75,6 +75,7 @@ public class OnActionClick : MonoBehaviour
 
 	public virtual void Awake () 
 	{
+		StaticInit();
 		itemsel =(GDialogItemSel)GetComponent("GDialogItemSel");
 		if (dialog != null)
 			dialogdata = (ActionDialogData)dialog.GetComponent("ActionDialogData");

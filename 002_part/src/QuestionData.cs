@@ -4,7 +4,6 @@
 using System;
 using Boo.Lang;
 using UnityEngine;
-using AssemblyCSharp;
 
 [Serializable()]
 public class QuestionData
