@@ -1,6 +1,7 @@
 /*
  * The example host: does Unity's part for the scripts. It builds a scene from commands, one a line
  * (# starts a comment), gives it placeholder art, plays it and prints what is asked:
+ *   level NAME            a new, empty scene for the level NAME (saved data and the game's statics stay)
  *   object NAME [tag=TAG] [parent=NAME] [inactive] [prefab]   a game object (a prefab stays out of the scene)
  *   add NAME COMPONENT...                                      components by class name
  *   set PATH VALUE        a field or property: OBJECT.COMPONENT.MEMBER, OBJECT.MEMBER or CLASS.MEMBER
@@ -34,7 +35,7 @@ public class Host
 	{
 		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 		typeof(PlayerData).Assembly.GetTypes();
-		Engine.NewScene();
+		Engine.NewScene("", true);
 	}
 
 	/// <summary>Runs a whole input in a new host and returns what it printed.</summary>
@@ -118,6 +119,10 @@ public class Host
 				if (result is IEnumerator routine)
 					((MonoBehaviour)owner).StartCoroutine(routine);
 				break;
+			case "level":
+				objects.Clear();
+				Engine.NewScene(args[0], false);
+				break;
 			case "clip":
 				GameObject holder = Find(args[0]);
 				Animation animation = holder.GetComponent<Animation>() ?? (Animation)holder.AddComponent(typeof(Animation));
@@ -168,7 +173,8 @@ public class Host
 			Engine.Load();
 	}
 
-	GameObject Find(string name) => objects.TryGetValue(name, out GameObject g) ? g : throw new ArgumentException("unknown object " + name);
+	GameObject Find(string name) => objects.TryGetValue(name, out GameObject g) && g ? g
+		: GameObject.Find(name) ?? throw new ArgumentException("no object " + name + " in the scene");
 
 	/// <summary>OBJECT.COMPONENT.MEMBER, CLASS.MEMBER or OBJECT.MEMBER; a method when arguments are counted.</summary>
 	(object, MemberInfo) Resolve(string path, int arguments = -1)
@@ -188,6 +194,8 @@ public class Host
 			if (type == null)
 				type = (target = Find(parts[0])).GetType();
 		}
+		else
+			throw new ArgumentException("a path is OBJECT.COMPONENT.MEMBER, OBJECT.MEMBER or CLASS.MEMBER");
 		return (target, Member(type, name, arguments) ?? throw new ArgumentException("unknown member " + name));
 	}
 

@@ -22,7 +22,7 @@ public class BackLoadLevel : MonoBehaviour
 
 								Application.LoadLevelAsync ("loading");
 						} else {
-								lastLevelName = Application.loadedLevelName;
+								JsLoadLevelOnClick.lastLevelName = Application.loadedLevelName;
 								PlayerData.save ();
 								
 								Application.LoadLevel (levelname);

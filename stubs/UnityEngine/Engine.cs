@@ -28,17 +28,22 @@ namespace UnityEngine
 			public float wakeAt;
 		}
 
-		/// <summary>Starts a run: an empty scene at time 0, with PlayerPrefs as the last run saved them.</summary>
-		public static void NewScene()
+		/// <summary>
+		/// An empty scene for the level that is loaded. A new run also starts at time 0, without
+		/// assets, with PlayerPrefs as the last run saved them.
+		/// </summary>
+		public static void NewScene(string level, bool newRun)
 		{
 			scene.Clear();
 			routines.Clear();
-			Resources.assets.Clear();
 			Input.down.Clear();
+			Loaded = false;
+			Application.loadedLevelName = level;
+			if (!newRun)
+				return;
+			Resources.assets.Clear();
 			frame = 0;
 			Time.time = 0;
-			Loaded = false;
-			Application.loadedLevelName = "";
 			PlayerPrefs.Load();
 		}
 

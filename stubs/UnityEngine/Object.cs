@@ -6,6 +6,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -71,6 +72,12 @@ namespace UnityEngine
 		{
 			Component c = (Component)Activator.CreateInstance(type);
 			c.gameObject = this;
+			// As the engine's serializer does, public text and array fields are never null.
+			foreach (FieldInfo f in type.GetFields(BindingFlags.Public | BindingFlags.Instance).Where(f => f.GetValue(c) == null))
+				if (f.FieldType == typeof(string))
+					f.SetValue(c, "");
+				else if (f.FieldType.IsArray)
+					f.SetValue(c, Array.CreateInstance(f.FieldType.GetElementType(), 0));
 			components.Add(c);
 			if (inScene && awoken && activeSelf)
 				Engine.Wake(c);

@@ -12,7 +12,7 @@ using System.Linq;
 namespace UnityEngine
 {
 	public enum KeyCode { None = 0, Escape = 27 }
-	public enum ScreenOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, Landscape = LandscapeLeft }
+	public enum ScreenOrientation { Unknown, Portrait, Landscape }
 
 	public static class Time
 	{
