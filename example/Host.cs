@@ -30,11 +30,17 @@ public class Host
 	const BindingFlags Members = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 	readonly Dictionary<string, GameObject> objects = new Dictionary<string, GameObject>();
 	readonly Dictionary<string, AudioClip> clips = new Dictionary<string, AudioClip>();
+	static Dictionary<FieldInfo, object> statics;
 
 	public Host()
 	{
 		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
-		typeof(PlayerData).Assembly.GetTypes();
+		// A new run starts the game's statics afresh, as a new process would.
+		statics ??= typeof(PlayerData).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters && !t.Name.StartsWith("<"))
+			.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+			.Where(f => !f.IsLiteral && !f.IsInitOnly).ToDictionary(f => f, f => f.GetValue(null));
+		foreach (var initial in statics)
+			initial.Key.SetValue(null, initial.Value);
 		Engine.NewScene("", true);
 	}
 

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using Xunit;
 
 public class StartTests
@@ -8,10 +6,8 @@ public class StartTests
 	[Fact]
 	public void ReadmeCasinoExample()
 	{
-		string readme = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "../../../../README.md"));
-		int start = readme.IndexOf("<<'EOF'\n") + 8;
-		string output = Host.Run(readme.Substring(start, readme.IndexOf("\nEOF", start) - start));
-		Assert.Contains("结果是:(4,3,2) 小。\n你赢了!", output);
+		string output = Host.Run(Scene.Readme());
+		Assert.Contains("Message.UILabel.text = 你买100金币押小。\n结果是:(4,3,2) 小。\n你赢了!", output);
 		Assert.Contains("Gold.UILabel.text = 600", output);
 		Assert.Contains("Win.active = True", output);
 	}
