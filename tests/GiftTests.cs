@@ -42,7 +42,7 @@ print GiftDialogData.getSelPrice
 	[Fact]
 	public void DislikedGiftAndHighLevelGift()
 	{
-		string output = Scene.Run("call PlayerData.setGold 5000\ncall PlayerData.setGoodfeeling 0.5", new[] { "girl" }, Shop + @"
+		string output = Scene.Run("call PlayerData.setGold 5000\ncall PlayerData.setGoodfeeling 0.5\ncall PlayerData.setHighLevel 1", new[] { "girl" }, Shop + @"
 set GiftDialogData.typeSel 0
 set GiftDialogData.itemSel 0
 call BuyButton.OnBuyGift.BuyGift

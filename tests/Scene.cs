@@ -9,8 +9,9 @@ static class Scene
 
 	public static string Input(string name) => File.ReadAllText(Path.Combine(Root, "example/scenes", name + ".txt"));
 
+	/// <summary>A new player's run: the commands before, the inputs, the commands after.</summary>
 	public static string Run(string before, string[] inputs, string after = "") =>
-		Host.Run(before + "\n" + string.Concat(inputs.Select(i => Input(i) + "\n")) + after);
+		Host.Run("call PlayerPrefs.DeleteAll\n" + before + "\n" + string.Concat(inputs.Select(i => Input(i) + "\n")) + after);
 
 	/// <summary>The README's example input.</summary>
 	public static string Readme()
