@@ -5,7 +5,7 @@
  *   object NAME [tag=TAG] [parent=NAME] [inactive] [prefab]   a game object (a prefab stays out of the scene)
  *   add NAME COMPONENT...                                      components by class name
  *   set PATH VALUE        a field or property: OBJECT.COMPONENT.MEMBER, OBJECT.MEMBER or CLASS.MEMBER
- *   call PATH [ARG...]    a method, static (CLASS.METHOD) or of a component
+ *   call PATH [ARG...]    a method, static (CLASS.METHOD) or of a component; text parameters are preferred
  *   clip OBJECT NAME SECONDS      a placeholder animation clip on the object
  *   audio PATH SECONDS            a placeholder audio clip, in Resources at PATH, named by its last part
  *   resource PATH OBJECT          a (prefab) object as a Resources asset at PATH
@@ -206,7 +206,8 @@ public class Host
 	}
 
 	static MemberInfo Member(Type type, string name, int arguments) => arguments >= 0
-		? type.GetMethods(Members).FirstOrDefault(m => m.Name == name && m.GetParameters().Length == arguments)
+		? type.GetMethods(Members).Where(m => m.Name == name && m.GetParameters().Length == arguments)
+			.OrderBy(m => m.GetParameters().Count(p => p.ParameterType != typeof(string))).FirstOrDefault()
 		: (MemberInfo)type.GetField(name, Members) ?? type.GetProperty(name, Members) ?? Member(type, name, 0);
 
 	object Convert(string text, Type type)
