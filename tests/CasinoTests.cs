@@ -2,8 +2,6 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 public class CasinoTests
 {
 	// The README's casino before its play part, with a stake cleared.

@@ -1,6 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using Xunit;
+
+// The engine stand-in and the game keep one scene and their statics: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>Runs the example host on the inputs in example/scenes, with commands before and after.</summary>
 static class Scene

@@ -89,8 +89,7 @@ namespace UnityEngine
 		internal static void Wake(Component c)
 		{
 			Send(c, "Awake");
-			if (!(c is Behaviour b) || b.enabled)
-				Send(c, "OnEnable");
+			Send(c, "OnEnable");
 		}
 
 		internal static void SetActive(GameObject g, bool value)
@@ -102,9 +101,9 @@ namespace UnityEngine
 				return;
 			if (value && !g.awoken)
 				Wake(g);
-			else
+			else if (value)
 				foreach (Component c in g.components.ToArray())
-					Send(c, value ? "OnEnable" : "OnDisable");
+					Send(c, "OnEnable");
 		}
 
 		public static Type FindType(string name) => AppDomain.CurrentDomain.GetAssemblies()
@@ -190,7 +189,7 @@ namespace UnityEngine
 		}
 
 		static IEnumerable<Component> Live(GameObject[] objects) =>
-			objects.SelectMany(g => g.components.ToArray()).Where(c => !c.destroyed && c.gameObject.activeSelf && (!(c is Behaviour b) || b.enabled));
+			objects.SelectMany(g => g.components.ToArray()).Where(c => !c.destroyed && c.gameObject.activeSelf);
 
 		public static void Run(float seconds)
 		{
