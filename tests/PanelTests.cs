@@ -11,6 +11,7 @@ public class PanelTests
 		Assert.Contains("error: print Smoke.active: no object Smoke in the scene", output);
 		Assert.Contains("DialogText.UILabel.text = 确定要退出吗？\nDialogIcon.UISprite.spriteName = game_i2", output);
 		Assert.Contains("Background.Transform.localScale = (1136, 640, 1)\nScreen.orientation = Landscape\nPhysics.gravity = (0, -20, 0)", output);
+		Assert.EndsWith("Screen.orientation = Portrait\n", output);
 	}
 
 	[Fact]
