@@ -17,7 +17,7 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float time { get; internal set; }
-		public static float deltaTime { get; internal set; } = Engine.FrameTime;
+		public static float deltaTime => Engine.FrameTime;
 		public static float realtimeSinceStartup => time;
 	}
 
