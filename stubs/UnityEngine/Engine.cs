@@ -55,7 +55,7 @@ namespace UnityEngine
 			scene.Add(g);
 		}
 
-		internal static IEnumerable<GameObject> ActiveObjects() => scene.Where(g => g.activeSelf && !g.destroyed).ToArray();
+		internal static GameObject[] ActiveObjects() => scene.Where(g => g.activeSelf && !g.destroyed).ToArray();
 
 		/// <summary>Keeps an object out of the scene, as a prefab or a Resources asset.</summary>
 		public static void MakePrefab(GameObject g)
@@ -170,7 +170,7 @@ namespace UnityEngine
 		{
 			frame++;
 			Time.time = frame * FrameTime;
-			GameObject[] active = ActiveObjects().ToArray();
+			GameObject[] active = ActiveObjects();
 			foreach (Component c in Live(active).Where(c => !c.started))
 			{
 				c.started = true;
@@ -202,7 +202,7 @@ namespace UnityEngine
 
 		public static void OnGUI()
 		{
-			foreach (Component c in Live(ActiveObjects().ToArray()))
+			foreach (Component c in Live(ActiveObjects()))
 				Send(c, "OnGUI");
 		}
 
