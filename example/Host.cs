@@ -13,7 +13,8 @@
  *   print PATH                    read a member, or what a method without arguments returns
  * Values: numbers, true/false, enum names, text ("" for empty), object or clip names, comma lists
  * for arrays, x,y,z for a Vector3 and Euler angles x,y,z for a Quaternion. The scene loads (Awake,
- * OnEnable) at the first play command. A mistake is said in one line and the run goes on.
+ * OnEnable) at the first play command. A touch (click, press) reaches only a shown object whose
+ * collider, where it has one, is on. A mistake is said in one line and the run goes on.
  */
 using System;
 using System.Collections;
@@ -143,11 +144,11 @@ public class Host
 				break;
 			case "click":
 				Play();
-				Engine.Send(Find(args[0]), "OnClick");
+				Engine.Touch(Find(args[0]), "OnClick");
 				break;
 			case "press":
 				Play();
-				Engine.Send(Find(args[0]), "OnPress", true);
+				Engine.Touch(Find(args[0]), "OnPress", true);
 				break;
 			case "key":
 				Play();

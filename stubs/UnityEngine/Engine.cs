@@ -109,11 +109,16 @@ namespace UnityEngine
 		public static Type FindType(string name) => AppDomain.CurrentDomain.GetAssemblies()
 			.SelectMany(a => a.GetTypes()).FirstOrDefault(t => t.Name == name && typeof(Component).IsAssignableFrom(t));
 
-		/// <summary>Sends a message to every component of an object, as NGUI does for a touch.</summary>
-		public static void Send(GameObject g, string message, params object[] args)
+		/// <summary>Sends a message to every component of an object, as NGUI does for a touch: only to an
+		/// object that is shown (it and all its parents active) and whose collider, where it has one, is on.</summary>
+		public static void Touch(GameObject g, string message, params object[] args)
 		{
-			foreach (Component c in g.components.ToArray())
-				Send(c, message, args);
+			for (Transform t = g.transform; t != null; t = t.parent)
+				if (!t.gameObject.activeSelf || !t.gameObject.inScene)
+					return;
+			if (g.collider == null || g.collider.enabled)
+				foreach (Component c in g.components.ToArray())
+					Send(c, message, args);
 		}
 
 		static void Send(Component c, string message, params object[] args)
