@@ -13,7 +13,7 @@ public class AffectionTests
 		Assert.Contains("[particle] LevelupHeartSystem plays\n[tween] LevelUpLabel in\n[sound] levelup", output);
 		Assert.Contains("PlayerData.getHighLevel = 2\nPlayerData.getGoodfeeling = 0\nHeartLevel.UISlider.sliderValue = 0.2\nLevel2Lock.active = False\n[tween] LevelUpLabel back", output);
 		Assert.Contains("[tween] LevelDownLabel in\n[sound] leveldown", output);
-		Assert.Contains("PlayerData.getHighLevel = 1\nPlayerData.getGoodfeeling = 1", output);
+		Assert.Contains("PlayerData.getHighLevel = 1\nPlayerData.getGoodfeeling = 1\nLevelDownAni(Clone).Transform.parent = AnchorCenter", output);
 		Assert.Contains("GoldAddLabel.UILabel.text = 增加金币：30", output);
 		string falls = output.After("GoldAddLabel.UILabel.text");
 		Assert.Equal(3, Regex.Matches(falls.Split("GameoverLabel")[0], "CautionLabel in").Count);

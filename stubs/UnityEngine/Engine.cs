@@ -240,7 +240,6 @@ namespace UnityEngine
 			{
 				Component cc = (Component)c.Copy();
 				cc.gameObject = copy;
-				cc.started = false;
 				copy.components.Add(cc);
 				map[c] = cc;
 			}

@@ -32,8 +32,6 @@ namespace UnityEngine
 		{
 			Animation a = (Animation)base.Copy();
 			a.states = states.Values.ToDictionary(s => s.name, s => new AnimationState { name = s.name, length = s.length, speed = s.speed, layer = s.layer });
-			a.queued = new Queue<AnimationState>();
-			a.playing = null;
 			return a;
 		}
 

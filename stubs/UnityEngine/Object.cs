@@ -100,6 +100,16 @@ namespace UnityEngine
 		public Collider collider => gameObject.collider;
 		public Component GetComponent(string type) => gameObject.GetComponent(type);
 		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
+
+		// As Instantiate does: what the engine serializes (public fields, not [NonSerialized]) is
+		// copied; the rest starts as in a new component.
+		internal override Object Copy()
+		{
+			Component c = (Component)Activator.CreateInstance(GetType());
+			foreach (FieldInfo f in GetType().GetFields(BindingFlags.Public | BindingFlags.Instance).Where(f => !f.IsNotSerialized))
+				f.SetValue(c, f.GetValue(this));
+			return c;
+		}
 	}
 
 	public class Behaviour : Component { }

@@ -32,14 +32,6 @@ namespace UnityEngine
 			}
 		}
 
-		internal override Object Copy()
-		{
-			Transform t = (Transform)base.Copy();
-			t.children = new List<Transform>();
-			t.parentTransform = null;
-			return t;
-		}
-
 		internal void Attach(Transform newParent)
 		{
 			parentTransform = newParent;
