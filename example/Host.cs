@@ -14,7 +14,8 @@
  * Values: numbers, true/false, enum names, text ("" for empty), object or clip names, comma lists
  * for arrays, x,y,z for a Vector3 and Euler angles x,y,z for a Quaternion. The scene loads (Awake,
  * OnEnable) at the first play command. A touch (click, press) reaches only a shown object whose
- * collider, where it has one, is on. A mistake is said in one line and the run goes on.
+ * collider, where it has one, is on. A mistake is said in one line and the run goes on. At the end
+ * of the input the game closes, which writes PlayerPrefs.
  */
 using System;
 using System.Collections;
@@ -55,6 +56,7 @@ public class Host
 			Host host = new Host();
 			foreach (string line in input.Split('\n'))
 				host.Execute(line);
+			host.End();
 		}
 		finally
 		{
@@ -62,6 +64,9 @@ public class Host
 		}
 		return output.ToString();
 	}
+
+	/// <summary>The end of the input: the game closes, and the engine writes PlayerPrefs to disk.</summary>
+	public void End() => PlayerPrefs.Save();
 
 	public void Execute(string line)
 	{

@@ -3,3 +3,4 @@ string line;
 Host host = new Host();
 while ((line = System.Console.ReadLine()) != null)
 	host.Execute(line);
+host.End();

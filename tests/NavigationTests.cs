@@ -67,5 +67,6 @@ print JsLoadLevelOnClick.lastLevelName
 		Host.Run("call PlayerData.setGold 50\ncall PlayerPrefs.SetString sound off\ncall PlayerData.save");
 		string output = Host.Run("object Clear\nadd Clear ClearAllPlayerPrefs\nrun 0.1\nprint PlayerData.getGold\nprint PlayerData.getHighLevel\nprint PlayerData.getSound");
 		Assert.Contains("PlayerData.getGold = 0\nPlayerData.getHighLevel = 1\nPlayerData.getSound = True", output);
+		Assert.Contains("PlayerData.getGold = 0", Host.Run("print PlayerData.getGold"));
 	}
 }

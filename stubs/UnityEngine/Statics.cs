@@ -82,7 +82,12 @@ namespace UnityEngine
 			return new AsyncOperation();
 		}
 
-		public static void Quit() => Engine.Say("quit", "the game quits");
+		// As the engine does, quitting writes PlayerPrefs to disk.
+		public static void Quit()
+		{
+			PlayerPrefs.Save();
+			Engine.Say("quit", "the game quits");
+		}
 	}
 
 	public class WaitForSeconds
