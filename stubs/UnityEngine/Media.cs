@@ -45,7 +45,7 @@ namespace UnityEngine
 			AnimationState s = this[name];
 			if (s == null)
 			{
-				Debug.Log("The animation state " + name + " could not be played because it couldn't be found!");
+				Engine.Say("anim", gameObject.name + " has no clip " + name + " to play");
 				return false;
 			}
 			queued.Clear();
