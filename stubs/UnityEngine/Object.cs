@@ -106,7 +106,7 @@ namespace UnityEngine
 		internal override Object Copy()
 		{
 			Component c = (Component)Activator.CreateInstance(GetType());
-			foreach (FieldInfo f in GetType().GetFields(BindingFlags.Public | BindingFlags.Instance).Where(f => !f.IsNotSerialized))
+			foreach (FieldInfo f in GetType().GetFields(BindingFlags.Public | BindingFlags.Instance).Where(f => !f.IsDefined(typeof(NonSerializedAttribute))))
 				f.SetValue(c, f.GetValue(this));
 			return c;
 		}
