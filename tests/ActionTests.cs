@@ -1,3 +1,4 @@
+using System.Threading.Tasks;
 using Xunit;
 
 public class ActionTests
@@ -84,5 +85,18 @@ print MainCamera.Transform.position
 		Assert.Matches(@"\[anim\] gf plays (HotDance|CuteDance|Nobody)\n", output);
 		Assert.Matches(@"\[sound\] (hot|cute|nobody)\nMainCamera.Transform.position = \(0, 2, -10\)", output);
 		Assert.Contains("MainCamera.Transform.position = (0, 1, -10)", output);
+	}
+
+	[Fact]
+	public void AnActionDialogWithoutItsDataIsSaidAndTheSceneStillLoads()
+	{
+		Task<string> run = Task.Run(() => Scene.Run("", new string[0], @"
+object Lone
+add Lone GActionInitializer GActionInitializer2
+run 0.1
+print Lone.active
+"));
+		Assert.True(run.Wait(10000), "the scene never finished loading");
+		Assert.Contains("[log] initialize action dialog data null\n[log] initialize action dialog data null\nLone.active = True", run.Result);
 	}
 }

@@ -11,7 +11,7 @@ public class GActionInitializer : MonoBehaviour
 	
 	public virtual void Awake()
 	{
-		while (dialogdata == null){
+		if (dialogdata == null){
 			dialogdata = (ActionDialogData)GetComponent("ActionDialogData");
 			if (null == dialogdata)
 			{

@@ -12,7 +12,7 @@ public class GActionInitializer2 : MonoBehaviour
 	
 	public virtual void Awake()
 	{
-		while (dialogdata == null){
+		if (dialogdata == null){
 			dialogdata = (ActionDialogData)GetComponent("ActionDialogData");
 			if (null == dialogdata)
 			{
