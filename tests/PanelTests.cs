@@ -1,3 +1,4 @@
+using UnityEngine;
 using Xunit;
 
 public class PanelTests
@@ -29,6 +30,18 @@ call InactiveManager.activeObj Bag
 print Bag.active
 ");
 		Assert.Contains("Shop.active = False\nBag.active = False\nBag.active = True", output);
+	}
+
+	[Fact]
+	public void InactiveManagerKeepsTheLatestOfObjectsSharingAName()
+	{
+		Scene.Run("", new string[0], "object Shop\nadd Shop InactiveManager\nrun 0.1");
+		GameObject shop = GameObject.Find("Shop"), otherShop = new GameObject("Shop");
+		InactiveManager.activeObj(otherShop);
+		Assert.Same(otherShop, InactiveManager.getObj("Shop"));
+		InactiveManager.inactiveObj(shop);
+		Assert.Same(shop, InactiveManager.getObj("Shop"));
+		Assert.False(shop.active);
 	}
 
 	[Fact]

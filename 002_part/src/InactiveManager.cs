@@ -17,7 +17,7 @@ public class InactiveManager : MonoBehaviour
 			cache = new Hashtable();
 		obj.SetActiveRecursively(false);
 		if (cache.ContainsValue(obj)) return;
-		cache.Add(obj.name, obj);
+		cache[obj.name] = obj;
 	}
 	public static void inactiveObj(string name)
 	{
@@ -44,7 +44,7 @@ public class InactiveManager : MonoBehaviour
 		if (RuntimeServices.EqualityOperator(null, cache))
 			cache = new Hashtable();
 		obj.SetActiveRecursively(true);
-		if (cache.ContainsValue(obj))
+		if (cache.ContainsKey(obj.name))
 			cache.Remove(obj.name);
 		cache.Add(obj.name, obj);
 	}
