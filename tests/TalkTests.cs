@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using System.Linq;
 using Xunit;
 
@@ -75,6 +77,20 @@ print AnswerDialog.active
 		Assert.Contains("AnswerDialog.active = False", output);
 		Assert.Equal(System.DateTime.Parse("Thursday,July 19,2012 5:50:15 PM"),
 			Topic.hashmap.Values.Cast<TopicTalkHistory>().Single().lastTime);
+	}
+
+	[Fact]
+	public void ATalkHistoryStartsOnTheSameDayInAnyCulture()
+	{
+		CultureInfo.CurrentCulture = new CultureInfo("th-TH");
+		try
+		{
+			Assert.Equal(new DateTime(2012, 7, 19, 17, 50, 15), new TopicTalkHistory().lastlastTime);
+		}
+		finally
+		{
+			CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+		}
 	}
 
 	[Fact]

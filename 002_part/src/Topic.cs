@@ -26,8 +26,8 @@ public class TopicTalkHistory {
 	public static int maxDur = 300 ;//  five mins
 	
 	public TopicTalkHistory() : base() {
-		lastTime = DateTime.Parse("Thursday,July 19,2012 5:50:15 PM");
-		lastlastTime = DateTime.Parse("Thursday,July 19,2012 5:50:15 PM");
+		lastTime = DateTime.Parse("Thursday,July 19,2012 5:50:15 PM", System.Globalization.CultureInfo.InvariantCulture);
+		lastlastTime = DateTime.Parse("Thursday,July 19,2012 5:50:15 PM", System.Globalization.CultureInfo.InvariantCulture);
 	}
 	
 	public virtual void updateHisTime ( DateTime t  )
