@@ -110,7 +110,7 @@ public class CoinFactory : MonoBehaviour
 				int gtime = (int)Mathf.Round (gametime);
 
 			ItemsInSecond item = null;
-				if (gtime >= itemsArr.Length)
+				if (gtime > itemsArr.Length)
 					return;
 			int i = 0;
 
@@ -145,7 +145,7 @@ public class CoinFactory : MonoBehaviour
 			}
 
 			float rad = 0;
-				item = itemsArr [gtime];
+				item = gtime < itemsArr.Length ? itemsArr [gtime] : null;
 				if (item != null) {
 					if (item.goldcount > 0) {
 						rad = Random.Range (0, 1f);

@@ -60,7 +60,7 @@ public class Zhi : MonoBehaviour
             tempxnum = UnityEngine.Random.Range(-10, 10);
             this.rigidbody.AddForce(tempxnum * Vector3.right);
             int tempjzhou = 0;
-            tempjzhou = UnityEngine.Random.Range(0, 1) * 30;
+            tempjzhou = UnityEngine.Random.Range(0, 2) * 30;
             this.rigidbody.AddTorque(tempjzhou * Vector3.forward);
             thrown = true;
         }
