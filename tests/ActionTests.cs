@@ -88,7 +88,7 @@ print MainCamera.Transform.position
 	}
 
 	[Fact]
-	public void AnActionDialogWithoutItsDataIsSaidAndTheSceneStillLoads()
+	public async Task AnActionDialogWithoutItsDataIsSaidAndTheSceneStillLoads()
 	{
 		Task<string> run = Task.Run(() => Scene.Run("", new string[0], @"
 object Lone
@@ -96,7 +96,7 @@ add Lone GActionInitializer GActionInitializer2
 run 0.1
 print Lone.active
 "));
-		Assert.True(run.Wait(10000), "the scene never finished loading");
-		Assert.Contains("[log] initialize action dialog data null\n[log] initialize action dialog data null\nLone.active = True", run.Result);
+		Assert.True(await Task.WhenAny(run, Task.Delay(10000)) == run, "the scene never finished loading");
+		Assert.Contains("[log] initialize action dialog data null\n[log] initialize action dialog data null\nLone.active = True", await run);
 	}
 }
