@@ -15,10 +15,10 @@ public class ActionUnit
 	{
 		string ret = null;
 		int i = 0;
-		ret = RuntimeServices.op_Addition((object)time, ":");
+		ret = time + ":";
 		for (i = 0; i < zuhe.length; i++)
 		{
-			ret = RuntimeServices.op_Addition(RuntimeServices.op_Addition(ret, zuhe[i]), ",");
+			ret = ret + zuhe[i] + ",";
 		}
 		return ret;
 	}

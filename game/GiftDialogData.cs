@@ -39,26 +39,21 @@ public class GiftDialogData : MonoBehaviour
         itemNames[1] = new Array();
         itemNames[2] = new Array();
         Array xxx = null;
-        object tempVar = itemNames[0];
-        // The rows were just created as Arrays, so the cast branch is taken; Coerce would only run
-        // for other element types.
-        xxx = (Array) ((tempVar) is Array ?(Array)tempVar : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar, typeof(Array)));
+        xxx = (Array)itemNames[0];
         xxx.length = 5;
         xxx[0] = "银耳环";
         xxx[1] = "金项链";
         xxx[2] = "金手镯";
         xxx[3] = "银项链";
         xxx[4] = "碧玺";
-        object tempVar2 = itemNames[1];
-        xxx = (Array) ((tempVar2) is Array ?(Array)tempVar2 : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar2, typeof(Array)));
+        xxx = (Array)itemNames[1];
         xxx.length = 5;
         xxx[0] = "红酒";
         xxx[1] = "果汁";
         xxx[2] = "啤酒";
         xxx[3] = "鸡尾酒";
         xxx[4] = "橙汁";
-        object tempVar3 = itemNames[2];
-        xxx = (Array) ((tempVar3) is Array ?(Array)tempVar3 : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar3, typeof(Array)));
+        xxx = (Array)itemNames[2];
         xxx.length = 5;
         xxx[0] = "玫瑰";
         xxx[1] = "菊花";
@@ -75,16 +70,14 @@ public class GiftDialogData : MonoBehaviour
         // value gets the higher set, so a level change needs a fresh Awake.
         if (SceneData.curlevelStatic == 1)
         {
-            object tempVar4 = itemPrices[0];
-            xxx = (Array) ((tempVar4) is Array ?(Array)tempVar4 : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar4, typeof(Array)));
+            xxx = (Array)itemPrices[0];
             xxx.length = 5;
             xxx[0] = 1200;
             xxx[1] = 2100;
             xxx[2] = 1500;
             xxx[3] = 1200;
             xxx[4] = 1800;
-            object tempVar5 = itemPrices[1];
-            xxx = (Array) ((tempVar5) is Array ?(Array)tempVar5 : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar5, typeof(Array)));
+            xxx = (Array)itemPrices[1];
             xxx.length = 5;
             xxx[0] = 1500;
             // The indices are written out of order, but all five are set. Row 1 holds 1500, 900,
@@ -93,8 +86,7 @@ public class GiftDialogData : MonoBehaviour
             xxx[2] = 1200;
             xxx[1] = 900;
             xxx[4] = 900;
-            object tempVar6 = itemPrices[2];
-            xxx = (Array) ((tempVar6) is Array ?(Array)tempVar6 : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar6, typeof(Array)));
+            xxx = (Array)itemPrices[2];
             xxx.length = 5;
             xxx[0] = 1200;
             xxx[1] = 600;
@@ -104,16 +96,14 @@ public class GiftDialogData : MonoBehaviour
         }
         else
         {
-            object tempVar7 = itemPrices[0];
-            xxx = (Array) ((tempVar7) is Array ?(Array)tempVar7 : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar7, typeof(Array)));
+            xxx = (Array)itemPrices[0];
             xxx.length = 5;
             xxx[0] = 2000;
             xxx[1] = 3600;
             xxx[2] = 2500;
             xxx[3] = 2000;
             xxx[4] = 3200;
-            object tempVar8 = itemPrices[1];
-            xxx = (Array) ((tempVar8) is Array ?(Array)tempVar8 : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar8, typeof(Array)));
+            xxx = (Array)itemPrices[1];
             xxx.length = 5;
             xxx[0] = 2600;
             // Same pattern here: row 1 reads 2600, 1600, 2000, 3200, 1600.
@@ -121,8 +111,7 @@ public class GiftDialogData : MonoBehaviour
             xxx[2] = 2000;
             xxx[1] = 1600;
             xxx[4] = 1600;
-            object tempVar9 = itemPrices[2];
-            xxx = (Array) ((tempVar9) is Array ?(Array)tempVar9 : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar9, typeof(Array)));
+            xxx = (Array)itemPrices[2];
             xxx.length = 5;
             xxx[0] = 2000;
             xxx[1] = 1000;
@@ -136,8 +125,7 @@ public class GiftDialogData : MonoBehaviour
         itemGoodfeels[0] = new Array();
         itemGoodfeels[1] = new Array();
         itemGoodfeels[2] = new Array();
-        object tempVar10 = itemGoodfeels[0];
-        xxx = (Array) ((tempVar10) is Array ?(Array)tempVar10 : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar10, typeof(Array)));
+        xxx = (Array)itemGoodfeels[0];
         xxx.length = 5;
         // Affection values can be negative and, unlike prices, do not depend on the level.
         xxx[0] = -0.04f;
@@ -145,16 +133,14 @@ public class GiftDialogData : MonoBehaviour
         xxx[2] = 0.035f;
         xxx[3] = -0.04f;
         xxx[4] = 0.04f;
-        object tempVar11 = itemGoodfeels[1];
-        xxx = (Array) ((tempVar11) is Array ?(Array)tempVar11 : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar11, typeof(Array)));
+        xxx = (Array)itemGoodfeels[1];
         xxx.length = 5;
         xxx[0] = 0.035f;
         xxx[3] = 0.04f;
         xxx[2] = 0.03f;
         xxx[1] = -0.03f;
         xxx[4] = -0.03f;
-        object tempVar12 = itemGoodfeels[2];
-        xxx = (Array) ((tempVar12) is Array ?(Array)tempVar12 : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar12, typeof(Array)));
+        xxx = (Array)itemGoodfeels[2];
         xxx.length = 5;
         xxx[0] = 0.031f;
         xxx[1] = -0.02f;
@@ -169,8 +155,7 @@ public class GiftDialogData : MonoBehaviour
     /// </summary>
     public static object getSelGoodfeel()
     {
-        object tempVar = itemGoodfeels[typeSel];
-        Array xxx = (Array) ((tempVar) is Array ?(Array)tempVar : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar, typeof(Array)));
+        Array xxx = (Array)itemGoodfeels[typeSel];
         return xxx[itemSel];
     } //-- function getSelGoodfeel
     
@@ -180,8 +165,7 @@ public class GiftDialogData : MonoBehaviour
     /// </summary>
     public static object getSelName()
     {
-        object tempVar = itemNames[typeSel];
-        Array xxx = (Array) ((tempVar) is Array ?(Array)tempVar : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar, typeof(Array)));
+        Array xxx = (Array)itemNames[typeSel];
         return xxx[itemSel];
 
     } //-- function getSelName
@@ -192,8 +176,7 @@ public class GiftDialogData : MonoBehaviour
     /// </summary>
     public static object getSelPrice()
     {
-        object tempVar = itemPrices[typeSel];
-        Array xxx = (Array) ((tempVar) is Array ?(Array)tempVar : (Array)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar, typeof(Array)));
+        Array xxx = (Array)itemPrices[typeSel];
         return xxx[itemSel];
 
     } //-- function getSelPrice

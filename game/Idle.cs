@@ -80,13 +80,11 @@ public class Idle : MonoBehaviour
             if (!this.animation.isPlaying)
                 if (last == 0)
                 {
-                    object tempVar = xia[j];
-                    this.animation.CrossFadeQueued((tempVar) is string ?(string)tempVar : (string)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar, typeof(string)), crossFadeTime, QueueMode.CompleteOthers);
+                    this.animation.CrossFadeQueued((string)xia[j], crossFadeTime, QueueMode.CompleteOthers);
                 }
                 else
                 {
-                    object tempVar2 = up[j];
-                    this.animation.CrossFadeQueued((tempVar2) is string ?(string)tempVar2 : (string)Boo.Lang.Runtime.RuntimeServices.Coerce(tempVar2, typeof(string)), crossFadeTime, QueueMode.CompleteOthers);
+                    this.animation.CrossFadeQueued((string)up[j], crossFadeTime, QueueMode.CompleteOthers);
                 }
         }
 

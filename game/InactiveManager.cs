@@ -13,7 +13,7 @@ public class InactiveManager : MonoBehaviour
 	}
 	public static void inactiveObj(GameObject obj)
 	{
-		if (RuntimeServices.EqualityOperator(null, cache))
+		if (cache == null)
 			cache = new Hashtable();
 		obj.SetActiveRecursively(false);
 		if (cache.ContainsValue(obj)) return;
@@ -21,14 +21,12 @@ public class InactiveManager : MonoBehaviour
 	}
 	public static void inactiveObj(string name)
 	{
-		if (RuntimeServices.EqualityOperator(null, cache))
+		if (cache == null)
 			cache = new Hashtable();
 		GameObject go = null;
 		if (cache.ContainsKey(name))
 		{
-			object tmp = null;
-			if (!((tmp = cache[name]) is GameObject)) tmp = RuntimeServices.Coerce(tmp, typeof(GameObject));
-			go = (GameObject)tmp;
+			go = (GameObject)cache[name];
 			if (go != null)
 				go.SetActiveRecursively(false);
 		}
@@ -41,7 +39,7 @@ public class InactiveManager : MonoBehaviour
 	}
 	public static void activeObj(GameObject obj)
 	{
-		if (RuntimeServices.EqualityOperator(null, cache))
+		if (cache == null)
 			cache = new Hashtable();
 		obj.SetActiveRecursively(true);
 		if (cache.ContainsKey(obj.name))
@@ -50,14 +48,12 @@ public class InactiveManager : MonoBehaviour
 	}
 	public static void activeObj(string name)
 	{
-		if (RuntimeServices.EqualityOperator(null, cache))
+		if (cache == null)
 			cache = new Hashtable();
 		GameObject go = null;
 		if (cache.ContainsKey(name))
 		{
-			object tmp = null;
-			if (!((tmp = cache[name]) is GameObject)) tmp = RuntimeServices.Coerce(tmp, typeof(GameObject));
-			go = (GameObject)tmp;
+			go = (GameObject)cache[name];
 			if (go != null)
 				go.SetActiveRecursively(true);
 		}
@@ -65,7 +61,7 @@ public class InactiveManager : MonoBehaviour
 	
 	public static void addObj(GameObject obj)
 	{
-		if (RuntimeServices.EqualityOperator(null, cache))
+		if (cache == null)
 			cache = new Hashtable();
 		if (cache.ContainsKey(obj.name))
 			cache.Remove(obj.name);
@@ -73,7 +69,7 @@ public class InactiveManager : MonoBehaviour
 	}
 	public static object getObj(string name)
 	{
-		if (RuntimeServices.EqualityOperator(null, cache))
+		if (cache == null)
 			cache = new Hashtable();
 		return cache.ContainsKey(name)?cache[name]:null;
 	}

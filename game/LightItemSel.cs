@@ -15,7 +15,7 @@ public class LightItemSel : MonoBehaviour
     {
         int i;
         i = default(int);
-        for (i = 0; i < Extensions.get_length(arr); i++)
+        for (i = 0; i < arr.Length; i++)
         {
             if (i == GiftDialogData.itemSel)
                 arr[i].gameObject.active = true;

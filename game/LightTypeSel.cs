@@ -16,7 +16,7 @@ public class LightTypeSel : MonoBehaviour
     {
         int i;
         i = default(int);
-        for (i = 0; i < Extensions.get_length(arr); i++)
+        for (i = 0; i < arr.Length; i++)
         {
             if (i == GiftDialogData.typeSel)
                 arr[i].gameObject.active = true;

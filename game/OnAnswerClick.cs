@@ -40,9 +40,7 @@ public class OnAnswerClick : MonoBehaviour
 			goodfeel = Response.getResponseTypeGoodfeel(respType);
 
 			// play audio
-			object tmp = null;
-			if (!((tmp = Topic.getAudioByResponse(respType)) is AudioClip)) tmp = RuntimeServices.Coerce(tmp, typeof(AudioClip));
-			AudioClip audioclip = (AudioClip)tmp;
+			AudioClip audioclip = (AudioClip)Topic.getAudioByResponse(respType);
             if (audioclip != null && PlayerData.getVoice())
 				OnActionClick.playAudio(audioclip);
 			// play mood animation

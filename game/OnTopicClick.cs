@@ -95,7 +95,7 @@ public class OnTopicClick : MonoBehaviour
                         {
                             unit = (new ActionUnit());
                             unit.time = (girl.animation[acAr[j]].length + girl.animation[acAr[k]].length);
-                            unit.zuhe.Push((RuntimeServices.Coerce(acAr[j], typeof(string)) + "+" + RuntimeServices.Coerce(acAr[k], typeof(string))));
+                            unit.zuhe.Push(acAr[j] + "+" + acAr[k]);
                             arr1.Push(unit);
                         }
                     }
@@ -115,7 +115,7 @@ public class OnTopicClick : MonoBehaviour
                                 {
                                     unit = (new ActionUnit());
                                     unit.time = ((girl.animation[acAr[i]].length + girl.animation[acAr[j]].length) + girl.animation[acAr[k]].length);
-                                    unit.zuhe.Push(((((RuntimeServices.Coerce(acAr[i], typeof(string)) + "+" + RuntimeServices.Coerce(acAr[j], typeof(string))) + "+" + RuntimeServices.Coerce(acAr[k], typeof(string))))));
+                                    unit.zuhe.Push(acAr[i] + "+" + acAr[j] + "+" + acAr[k]);
                                     arr1.Push(unit);
                                 }
                             }
@@ -132,12 +132,12 @@ public class OnTopicClick : MonoBehaviour
                 for (; i < arr1.length; ++i)
                 {
                     foundCross = false;
-                    unit2 = (ActionUnit)RuntimeServices.Coerce(arr1[i], typeof(ActionUnit));
+                    unit2 = (ActionUnit)arr1[i];
                     {
                         j = 0;
                         for (; j < tmpArr.length; ++j)
                         {
-                            ActionUnit unit3 = (ActionUnit)RuntimeServices.Coerce(tmpArr[j], typeof(ActionUnit));
+                            ActionUnit unit3 = (ActionUnit)tmpArr[j];
                             if (unit3.time == unit2.time)
                             {
                                 unit3.zuhe.Push(unit2.zuhe[0]);
@@ -182,7 +182,7 @@ public class OnTopicClick : MonoBehaviour
                         {
                             unit = (new ActionUnit());
                             unit.time = (girl.animation[acAr[j]].length + girl.animation[acAr[k]].length);
-                            unit.zuhe.Push((RuntimeServices.Coerce(acAr[j], typeof(string)) + "+" + RuntimeServices.Coerce(acAr[k], typeof(string))));
+                            unit.zuhe.Push(acAr[j] + "+" + acAr[k]);
                             arr2.Push(unit);
                         }
                     }
@@ -202,7 +202,7 @@ public class OnTopicClick : MonoBehaviour
                                 {
                                     unit = (new ActionUnit());
                                     unit.time = ((girl.animation[acAr[i]].length + girl.animation[acAr[j]].length) + girl.animation[acAr[k]].length);
-                                    unit.zuhe.Push(((((RuntimeServices.Coerce(acAr[i], typeof(string)) + "+" + RuntimeServices.Coerce(acAr[j], typeof(string))) + "+" + RuntimeServices.Coerce(acAr[k], typeof(string))))));
+                                    unit.zuhe.Push(acAr[i] + "+" + acAr[j] + "+" + acAr[k]);
                                     arr2.Push(unit);
                                 }
                             }
@@ -217,12 +217,12 @@ public class OnTopicClick : MonoBehaviour
                 for (; i < arr2.length; ++i)
                 {
                     foundCross = false;
-                    unit2 = (ActionUnit)RuntimeServices.Coerce(arr2[i], typeof(ActionUnit));
+                    unit2 = (ActionUnit)arr2[i];
                     {
                         j = 0;
                         for (; j < tmpArr.length; ++j)
                         {
-                            ActionUnit unit4 = (ActionUnit)RuntimeServices.Coerce(tmpArr[j], typeof(ActionUnit));
+                            ActionUnit unit4 = (ActionUnit)tmpArr[j];
                             if (unit4.time == unit2.time)
                             {
                                 unit4.zuhe.Push(unit2.zuhe[0]);
@@ -268,7 +268,7 @@ public class OnTopicClick : MonoBehaviour
             i = 0;
             for (; i < animationList.length; ++i)
             {
-                ActionUnit tempUnit = (ActionUnit)RuntimeServices.Coerce(animationList[i], typeof(ActionUnit));
+                ActionUnit tempUnit = (ActionUnit)animationList[i];
                 if (Mathf.Abs(tempUnit.time - dur) < minDiff)
                 {
                     minDiff = Mathf.Abs(tempUnit.time - dur);
@@ -277,7 +277,7 @@ public class OnTopicClick : MonoBehaviour
             }
         }
         int index = UnityEngine.Random.Range(0, bestUnit.zuhe.length);
-        String[] animationNames = ((string)RuntimeServices.Coerce(bestUnit.zuhe[index], typeof(string))).Split('+');
+        String[] animationNames = ((string)bestUnit.zuhe[index]).Split('+');
         {
             i = 0;
             for (; i < animationNames.Length; ++i)
@@ -305,7 +305,7 @@ public class OnTopicClick : MonoBehaviour
             TopicTalkHistory talkHistory = null;
             if (Topic.hashmap.ContainsKey(type))
             {
-                talkHistory = (TopicTalkHistory)RuntimeServices.Coerce(Topic.hashmap[type], typeof(TopicTalkHistory));
+                talkHistory = (TopicTalkHistory)Topic.hashmap[type];
                 Debug.Log("Find talk Hitory");
             }
             else
@@ -332,7 +332,7 @@ public class OnTopicClick : MonoBehaviour
                 {
                     girl.animation.CrossFade(animationName, 0.2f, PlayMode.StopAll);
                 }
-                AudioClip myaudio = (AudioClip)RuntimeServices.Coerce(Topic.getAudioByResponse(resptype), typeof(AudioClip));
+                AudioClip myaudio = (AudioClip)Topic.getAudioByResponse(resptype);
                 if (myaudio != null && PlayerData.getVoice())
                 {
                     OnActionClick.playAudio(myaudio);

@@ -37,8 +37,8 @@ public class UpdateName : MonoBehaviour
 			lb = lbArr[i];
 			if (i < arr.length)
 			{
-				act = ((GAction)RuntimeServices.Coerce(arr[i], typeof(GAction)));
-				if (!RuntimeServices.EqualityOperator(act, null))
+				act = (GAction)arr[i];
+				if (act != null)
 				{
 					lb.text = act.name;
 				}

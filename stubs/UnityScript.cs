@@ -1,6 +1,6 @@
 /*
  * Stand-in for UnityScript's runtime (UnityScript.Lang, shipped with the engine): the dynamic
- * Array the converted scripts use, and Extensions.get_length.
+ * Array the converted scripts use.
  */
 using System.Collections;
 using System.Collections.Generic;
@@ -29,10 +29,5 @@ namespace UnityScript.Lang
 		public void Sort(Comparison comparison) => items.Sort((a, b) => comparison(a, b));
 		public IEnumerator GetEnumerator() => items.GetEnumerator();
 		public override string ToString() => string.Join(",", items);
-	}
-
-	public static class Extensions
-	{
-		public static int get_length(System.Array array) => array.Length;
 	}
 }
