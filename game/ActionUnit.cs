@@ -13,10 +13,8 @@ public class ActionUnit
 	}
 	public override string ToString()
 	{
-		string ret = null;
-		int i = 0;
-		ret = time + ":";
-		for (i = 0; i < zuhe.length; i++)
+		string ret = time + ":";
+		for (int i = 0; i < zuhe.length; i++)
 		{
 			ret = ret + zuhe[i] + ",";
 		}

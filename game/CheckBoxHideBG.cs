@@ -17,8 +17,7 @@ public class CheckBoxHideBG : MonoBehaviour
     }
     public virtual void Update()
     {
-        bool check = true;
-        if (checkbox.isChecked == check)
+        if (checkbox.isChecked)
             bg.gameObject.active = false;
         else
             bg.gameObject.active = true;

@@ -16,17 +16,13 @@ public class ClickEnableAndDisable : MonoBehaviour
     {
         for (int i = 0; i < enableArr.Length; i++)
         {
-            GameObject g;
-            g = (GameObject) enableArr[i];
-            g.gameObject.SetActiveRecursively(true);
+            enableArr[i].SetActiveRecursively(true);
         }
         // This loop runs after the enable loop, so an object listed in both arrays ends up
         // inactive.
         for (int i = 0; i < disableArr.Length; i++)
         {
-            GameObject g;
-            g = (GameObject) disableArr[i];
-            g.gameObject.SetActiveRecursively(false);
+            disableArr[i].SetActiveRecursively(false);
         }
     } //-- function OnClick
 

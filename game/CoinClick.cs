@@ -42,12 +42,9 @@ public class CoinClick: MonoBehaviour {
 		t.parent = parentpanel.transform;
 		
 		Vector3 v= t.transform.position;
-		int z =-1;
-		v.z = z;
+		v.z = -1;
 		t.transform.position = v;
 		
-		Vector3 vv = new Vector3 (gameObject.transform.position.x, gameObject.transform.position.y + 100,-1);
-
 		Transform o = (Transform)UnityEngine.Object.Instantiate(labelprefab.transform, gameObject.transform.position,gameObject.transform.rotation);
 		o.parent = parentpanel.transform;
 		o.localScale = new Vector3(48f,48f,1f);

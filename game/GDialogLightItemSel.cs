@@ -10,8 +10,7 @@ public class GDialogLightItemSel : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		int i = default(int);
-		i = 0;
+		int i = 0;
 		while (i < arr.Length){
 			if (i == GDialog.itemsel)
 			{

@@ -38,28 +38,27 @@ public class GiftDialogData : MonoBehaviour
         itemNames[0] = new Array();
         itemNames[1] = new Array();
         itemNames[2] = new Array();
-        Array xxx = null;
-        xxx = (Array)itemNames[0];
-        xxx.length = 5;
-        xxx[0] = "银耳环";
-        xxx[1] = "金项链";
-        xxx[2] = "金手镯";
-        xxx[3] = "银项链";
-        xxx[4] = "碧玺";
-        xxx = (Array)itemNames[1];
-        xxx.length = 5;
-        xxx[0] = "红酒";
-        xxx[1] = "果汁";
-        xxx[2] = "啤酒";
-        xxx[3] = "鸡尾酒";
-        xxx[4] = "橙汁";
-        xxx = (Array)itemNames[2];
-        xxx.length = 5;
-        xxx[0] = "玫瑰";
-        xxx[1] = "菊花";
-        xxx[2] = "百合";
-        xxx[3] = "紫玫";
-        xxx[4] = "紫信";
+        Array row = (Array)itemNames[0];
+        row.length = 5;
+        row[0] = "银耳环";
+        row[1] = "金项链";
+        row[2] = "金手镯";
+        row[3] = "银项链";
+        row[4] = "碧玺";
+        row = (Array)itemNames[1];
+        row.length = 5;
+        row[0] = "红酒";
+        row[1] = "果汁";
+        row[2] = "啤酒";
+        row[3] = "鸡尾酒";
+        row[4] = "橙汁";
+        row = (Array)itemNames[2];
+        row.length = 5;
+        row[0] = "玫瑰";
+        row[1] = "菊花";
+        row[2] = "百合";
+        row[3] = "紫玫";
+        row[4] = "紫信";
 
         itemPrices = new Array();
         itemPrices.length = 3;
@@ -70,54 +69,54 @@ public class GiftDialogData : MonoBehaviour
         // value gets the higher set, so a level change needs a fresh Awake.
         if (SceneData.curlevelStatic == 1)
         {
-            xxx = (Array)itemPrices[0];
-            xxx.length = 5;
-            xxx[0] = 1200;
-            xxx[1] = 2100;
-            xxx[2] = 1500;
-            xxx[3] = 1200;
-            xxx[4] = 1800;
-            xxx = (Array)itemPrices[1];
-            xxx.length = 5;
-            xxx[0] = 1500;
+            row = (Array)itemPrices[0];
+            row.length = 5;
+            row[0] = 1200;
+            row[1] = 2100;
+            row[2] = 1500;
+            row[3] = 1200;
+            row[4] = 1800;
+            row = (Array)itemPrices[1];
+            row.length = 5;
+            row[0] = 1500;
             // The indices are written out of order, but all five are set. Row 1 holds 1500, 900,
             // 1200, 1800, 900 for items 0 to 4.
-            xxx[3] = 1800;
-            xxx[2] = 1200;
-            xxx[1] = 900;
-            xxx[4] = 900;
-            xxx = (Array)itemPrices[2];
-            xxx.length = 5;
-            xxx[0] = 1200;
-            xxx[1] = 600;
-            xxx[2] = 900;
-            xxx[3] = 1500;
-            xxx[4] = 600;
+            row[3] = 1800;
+            row[2] = 1200;
+            row[1] = 900;
+            row[4] = 900;
+            row = (Array)itemPrices[2];
+            row.length = 5;
+            row[0] = 1200;
+            row[1] = 600;
+            row[2] = 900;
+            row[3] = 1500;
+            row[4] = 600;
         }
         else
         {
-            xxx = (Array)itemPrices[0];
-            xxx.length = 5;
-            xxx[0] = 2000;
-            xxx[1] = 3600;
-            xxx[2] = 2500;
-            xxx[3] = 2000;
-            xxx[4] = 3200;
-            xxx = (Array)itemPrices[1];
-            xxx.length = 5;
-            xxx[0] = 2600;
+            row = (Array)itemPrices[0];
+            row.length = 5;
+            row[0] = 2000;
+            row[1] = 3600;
+            row[2] = 2500;
+            row[3] = 2000;
+            row[4] = 3200;
+            row = (Array)itemPrices[1];
+            row.length = 5;
+            row[0] = 2600;
             // Same pattern here: row 1 reads 2600, 1600, 2000, 3200, 1600.
-            xxx[3] = 3200;
-            xxx[2] = 2000;
-            xxx[1] = 1600;
-            xxx[4] = 1600;
-            xxx = (Array)itemPrices[2];
-            xxx.length = 5;
-            xxx[0] = 2000;
-            xxx[1] = 1000;
-            xxx[2] = 1600;
-            xxx[3] = 2600;
-            xxx[4] = 1000;
+            row[3] = 3200;
+            row[2] = 2000;
+            row[1] = 1600;
+            row[4] = 1600;
+            row = (Array)itemPrices[2];
+            row.length = 5;
+            row[0] = 2000;
+            row[1] = 1000;
+            row[2] = 1600;
+            row[3] = 2600;
+            row[4] = 1000;
         }
 
         itemGoodfeels = new Array();
@@ -125,28 +124,28 @@ public class GiftDialogData : MonoBehaviour
         itemGoodfeels[0] = new Array();
         itemGoodfeels[1] = new Array();
         itemGoodfeels[2] = new Array();
-        xxx = (Array)itemGoodfeels[0];
-        xxx.length = 5;
+        row = (Array)itemGoodfeels[0];
+        row.length = 5;
         // Affection values can be negative and, unlike prices, do not depend on the level.
-        xxx[0] = -0.04f;
-        xxx[1] = 0.045f;
-        xxx[2] = 0.035f;
-        xxx[3] = -0.04f;
-        xxx[4] = 0.04f;
-        xxx = (Array)itemGoodfeels[1];
-        xxx.length = 5;
-        xxx[0] = 0.035f;
-        xxx[3] = 0.04f;
-        xxx[2] = 0.03f;
-        xxx[1] = -0.03f;
-        xxx[4] = -0.03f;
-        xxx = (Array)itemGoodfeels[2];
-        xxx.length = 5;
-        xxx[0] = 0.031f;
-        xxx[1] = -0.02f;
-        xxx[2] = 0.027f;
-        xxx[3] = 0.036f;
-        xxx[4] = -0.02f;
+        row[0] = -0.04f;
+        row[1] = 0.045f;
+        row[2] = 0.035f;
+        row[3] = -0.04f;
+        row[4] = 0.04f;
+        row = (Array)itemGoodfeels[1];
+        row.length = 5;
+        row[0] = 0.035f;
+        row[3] = 0.04f;
+        row[2] = 0.03f;
+        row[1] = -0.03f;
+        row[4] = -0.03f;
+        row = (Array)itemGoodfeels[2];
+        row.length = 5;
+        row[0] = 0.031f;
+        row[1] = -0.02f;
+        row[2] = 0.027f;
+        row[3] = 0.036f;
+        row[4] = -0.02f;
     }
 
     /// <summary>
@@ -155,8 +154,8 @@ public class GiftDialogData : MonoBehaviour
     /// </summary>
     public static object getSelGoodfeel()
     {
-        Array xxx = (Array)itemGoodfeels[typeSel];
-        return xxx[itemSel];
+        Array row = (Array)itemGoodfeels[typeSel];
+        return row[itemSel];
     } //-- function getSelGoodfeel
     
     /// <summary>
@@ -165,8 +164,8 @@ public class GiftDialogData : MonoBehaviour
     /// </summary>
     public static object getSelName()
     {
-        Array xxx = (Array)itemNames[typeSel];
-        return xxx[itemSel];
+        Array row = (Array)itemNames[typeSel];
+        return row[itemSel];
 
     } //-- function getSelName
 
@@ -176,8 +175,8 @@ public class GiftDialogData : MonoBehaviour
     /// </summary>
     public static object getSelPrice()
     {
-        Array xxx = (Array)itemPrices[typeSel];
-        return xxx[itemSel];
+        Array row = (Array)itemPrices[typeSel];
+        return row[itemSel];
 
     } //-- function getSelPrice
 

@@ -156,8 +156,7 @@ public class GoButtonClick : MonoBehaviour
 
     public virtual bool isStop(GameObject s)
     {
-        Rigidbody body = null;
-        body = s.rigidbody;
+        Rigidbody body = s.rigidbody;
         if (body)
         {
             Vector3 v = body.velocity;
@@ -174,8 +173,7 @@ public class GoButtonClick : MonoBehaviour
     {
         // Each die needs a Zhi component; its stored pose is restored, thrown is cleared and
         // gravity is turned off.
-        Zhi script = null;
-        script = (Zhi)s1.GetComponent("Zhi");
+        Zhi script = (Zhi)s1.GetComponent("Zhi");
         s1.transform.position = script.myOldPosition;
         s1.transform.rotation = script.myOldRotation;
         script.thrown = false;

@@ -55,15 +55,14 @@ public class GoodfeelChange : MonoBehaviour
 		centerAnchor = GameObject.Find("AnchorCenter");
 		heartlessCount = 0;
 		prepared = true;
-		GameObject tmp8 = null;
-		tmp8 = GameObject.Find("SoundGoodfeelUp");
-		soundGoodfeelUp = (AudioSource)tmp8.GetComponent("AudioSource");
-		tmp8 = GameObject.Find("SoundGoodfeelDown");
-		soundGoodfeelDown = (AudioSource)tmp8.GetComponent("AudioSource");
-		tmp8 = GameObject.Find("SoundLevelUp");
-		soundLevelUp = (AudioSource)tmp8.GetComponent("AudioSource");
-		tmp8 = GameObject.Find("SoundLevelDown");
-		soundLevelDown = (AudioSource)tmp8.GetComponent("AudioSource");
+		GameObject soundObject = GameObject.Find("SoundGoodfeelUp");
+		soundGoodfeelUp = (AudioSource)soundObject.GetComponent("AudioSource");
+		soundObject = GameObject.Find("SoundGoodfeelDown");
+		soundGoodfeelDown = (AudioSource)soundObject.GetComponent("AudioSource");
+		soundObject = GameObject.Find("SoundLevelUp");
+		soundLevelUp = (AudioSource)soundObject.GetComponent("AudioSource");
+		soundObject = GameObject.Find("SoundLevelDown");
+		soundLevelDown = (AudioSource)soundObject.GetComponent("AudioSource");
 	}
 	
 	public static void mychangeGoodfeel(float delta)
@@ -115,14 +114,12 @@ public class GoodfeelChange : MonoBehaviour
 				sa.loopOnce = 1;
 				sprite.transform.parent = feelspriteParent.transform;
 				
-                int positionX = 100;
 				Vector3 sp = sprite.transform.localPosition;
-				sp.x = positionX;
+				sp.x = 100;
 				sprite.transform.localPosition = sp;
-				int positionY = 0;
-				Vector3 _spriteLocalpos_ = sprite.transform.localPosition;
-				_spriteLocalpos_.y = positionY;
-				sprite.transform.localPosition = (_spriteLocalpos_);
+				sp = sprite.transform.localPosition;
+				sp.y = 0;
+				sprite.transform.localPosition = sp;
 				
 				sprite.transform.localScale = new Vector3(1,1,1);
 				if (soundGoodfeelUp != null)
@@ -152,14 +149,12 @@ public class GoodfeelChange : MonoBehaviour
 					sa.hideWhenFinished = 1;
 					sa.loopOnce = 1;
 					sprite.transform.parent = centerAnchor.transform;
-					int positionX1 = 0;
 					Vector3 sp = sprite.transform.localPosition;
-					sp.x = positionX1;
+					sp.x = 0;
 					sprite.transform.localPosition = sp;
-					int positionY = 0;
-					Vector3 _spriteLocalpos_ = sprite.transform.localPosition;
-					_spriteLocalpos_.y = positionY;
-					sprite.transform.localPosition = (_spriteLocalpos_);
+					sp = sprite.transform.localPosition;
+					sp.y = 0;
+					sprite.transform.localPosition = sp;
 					
 					sprite.transform.localScale = new Vector3(1,1,1);
 					
@@ -191,14 +186,12 @@ public class GoodfeelChange : MonoBehaviour
 					sa.loopOnce = 1;
 					sprite.transform.parent = centerAnchor.transform;
 					
-					int positionX = 0;
 					Vector3 sp = sprite.transform.localPosition;
-					sp.x = positionX;
+					sp.x = 0;
 					sprite.transform.localPosition = sp;
-					int positionY = 0;
-					Vector3 _spriteLocalpos_ = sprite.transform.localPosition;
-					_spriteLocalpos_.y = positionY;
-					sprite.transform.localPosition = (_spriteLocalpos_);
+					sp = sprite.transform.localPosition;
+					sp.y = 0;
+					sprite.transform.localPosition = sp;
 					
 					sprite.transform.localScale = new Vector3(1,1,1);
 					if (levelDownLabel != null) 
@@ -225,14 +218,12 @@ public class GoodfeelChange : MonoBehaviour
 				sa.loopOnce = 1;
 				sprite.transform.parent = feelspriteParent.transform;
 				
-                int positionX = 120;
 				Vector3 sp = sprite.transform.localPosition;
-				sp.x = positionX;
+				sp.x = 120;
 				sprite.transform.localPosition = sp;
-				int positionY = 0;
-				Vector3 _spriteLocalpos_ = sprite.transform.localPosition;
-				_spriteLocalpos_.y = positionY;
-				sprite.transform.localPosition = (_spriteLocalpos_);
+				sp = sprite.transform.localPosition;
+				sp.y = 0;
+				sprite.transform.localPosition = sp;
 				
 				sprite.transform.localScale = new Vector3(1,1,1);
 				

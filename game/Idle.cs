@@ -26,13 +26,13 @@ public class Idle : MonoBehaviour
     public virtual void Start()
     {
         xia = new Array();
-        xia.length = 3 + 1;
+        xia.length = 4;
         xia[0] = "idlexiaslow";
         xia[1] = "idlexianormal";
         xia[2] = "idlexiafast";
         xia[3] = "idletitui";
         up = new Array();
-        up.length = 3 + 1;
+        up.length = 4;
         up[0] = "idleupslow";
         up[1] = "idleupnormal";
         up[2] = "idleupfast";
@@ -50,11 +50,9 @@ public class Idle : MonoBehaviour
     {
         if (!stopIdle)
         {
-            int j;
-            j = default(int);
             // Yields 0 to 3, matching the four entries of each set. It is rolled every frame but
             // used only when a clip is queued.
-            j = UnityEngine.Random.Range(0, 4);
+            int j = UnityEngine.Random.Range(0, 4);
             if (dur > 0)
             {
                 dur -= Time.deltaTime;

@@ -13,9 +13,7 @@ public class LightItemSel : MonoBehaviour
     public GameObject[] arr;
     public virtual void Update()
     {
-        int i;
-        i = default(int);
-        for (i = 0; i < arr.Length; i++)
+        for (int i = 0; i < arr.Length; i++)
         {
             if (i == GiftDialogData.itemSel)
                 arr[i].gameObject.active = true;

@@ -14,9 +14,7 @@ public class LightTypeSel : MonoBehaviour
     public GameObject[] arr;
     public virtual void Update()
     {
-        int i;
-        i = default(int);
-        for (i = 0; i < arr.Length; i++)
+        for (int i = 0; i < arr.Length; i++)
         {
             if (i == GiftDialogData.typeSel)
                 arr[i].gameObject.active = true;

@@ -14,13 +14,9 @@ public class NumClick : MonoBehaviour
     public int @base;
     public virtual void OnClick()
     {
-        string xxx = label.text;
-        int num = int.Parse(xxx);
-        int goldcount = 0;
-        int xiazhu = 0;
-
-        xiazhu = BetValue.getBetValue();
-        goldcount = GameStat.goldcount - xiazhu;
+        int num = int.Parse(label.text);
+        int xiazhu = BetValue.getBetValue();
+        int goldLeft = GameStat.goldcount - xiazhu;
         if (num >= 9)
         {
             num = 0;
@@ -29,7 +25,7 @@ public class NumClick : MonoBehaviour
         {
             // The digit drops to 0 when the gold left after the current bet is below one step of
             // this digit. For example, gold 150 and bet 120 leave 30, so a base-100 digit resets.
-            if (goldcount - @base < 0 || (goldcount == 0 && @base == 0))
+            if (goldLeft - @base < 0 || (goldLeft == 0 && @base == 0))
                 num = 0;
             else
                 num += 1;

@@ -16,8 +16,7 @@ public class OkNum : MonoBehaviour
     public UILabel qian;
     public virtual void OnClick()
     {
-        int num = 0;
-        num = int.Parse(ge.text) + int.Parse(shi.text)*10 + int.Parse(bai.text)*100 + int.Parse(qian.text)*1000;
+        int num = int.Parse(ge.text) + int.Parse(shi.text)*10 + int.Parse(bai.text)*100 + int.Parse(qian.text)*1000;
         GameStat.xiazhu = num;
         GameStat.goldcount -= num;
         Debug.Log(GameStat.goldcount);

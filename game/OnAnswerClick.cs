@@ -70,8 +70,7 @@ public class OnAnswerClick : MonoBehaviour
 				Debug.Log("AnswerDialog is null");
 			if (talkDialog != null)
 			{
-				TweenPosition tween = null;
-				tween = (TweenPosition)talkDialog.GetComponent("TweenPosition");
+				TweenPosition tween = (TweenPosition)talkDialog.GetComponent("TweenPosition");
 				tween.Play(false);
 				Debug.Log("Tween talkdialog false");
 			}

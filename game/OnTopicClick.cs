@@ -38,8 +38,8 @@ public class OnTopicClick : MonoBehaviour
     {
         if (a is ActionUnit && b is ActionUnit)
         {
-            ActionUnit unit1 = ((ActionUnit)(a));
-            ActionUnit unit2 = ((ActionUnit)(b));
+            ActionUnit unit1 = (ActionUnit)a;
+            ActionUnit unit2 = (ActionUnit)b;
             if (unit1.time > unit2.time)
             {
                 return 1;
@@ -75,175 +75,121 @@ public class OnTopicClick : MonoBehaviour
             Array arr2 = null;
             acAr = OnTopicClick.level1;
             arr1 = OnTopicClick.actionArr1;
+            for (i = 0; i < acAr.Length; ++i)
             {
-                i = 0;
-                for (; i < acAr.Length; ++i)
+                unit = new ActionUnit();
+                unit.time = girl.animation[acAr[i]].length;
+                unit.zuhe.Push(acAr[i]);
+                arr1.Push(unit);
+            }
+            for (j = 0; j < acAr.Length; ++j)
+            {
+                for (k = j + 1; k < acAr.Length; ++k)
                 {
-                    unit = (new ActionUnit());
-                    unit.time = girl.animation[acAr[i]].length;
-                    unit.zuhe.Push(acAr[i]);
+                    unit = new ActionUnit();
+                    unit.time = girl.animation[acAr[j]].length + girl.animation[acAr[k]].length;
+                    unit.zuhe.Push(acAr[j] + "+" + acAr[k]);
                     arr1.Push(unit);
                 }
             }
+            for (i = 0; i < acAr.Length; ++i)
             {
-                j = 0;
-                for (; j < acAr.Length; ++j)
+                for (j = i + 1; j < acAr.Length; ++j)
                 {
+                    for (k = j + 1; k < acAr.Length; ++k)
                     {
-                        k = (j + 1);
-                        for (; k < acAr.Length; ++k)
-                        {
-                            unit = (new ActionUnit());
-                            unit.time = (girl.animation[acAr[j]].length + girl.animation[acAr[k]].length);
-                            unit.zuhe.Push(acAr[j] + "+" + acAr[k]);
-                            arr1.Push(unit);
-                        }
-                    }
-                }
-            }
-            {
-                i = 0;
-                for (; i < acAr.Length; ++i)
-                {
-                    {
-                        j = (i + 1);
-                        for (; j < acAr.Length; ++j)
-                        {
-                            {
-                                k = (j + 1);
-                                for (; k < acAr.Length; ++k)
-                                {
-                                    unit = (new ActionUnit());
-                                    unit.time = ((girl.animation[acAr[i]].length + girl.animation[acAr[j]].length) + girl.animation[acAr[k]].length);
-                                    unit.zuhe.Push(acAr[i] + "+" + acAr[j] + "+" + acAr[k]);
-                                    arr1.Push(unit);
-                                }
-                            }
-                        }
+                        unit = new ActionUnit();
+                        unit.time = girl.animation[acAr[i]].length + girl.animation[acAr[j]].length + girl.animation[acAr[k]].length;
+                        unit.zuhe.Push(acAr[i] + "+" + acAr[j] + "+" + acAr[k]);
+                        arr1.Push(unit);
                     }
                 }
             }
             arr1.Sort(new Array.Comparison(OnTopicClick.MyCompare));
-            Array tmpArr = (new Array());
+            Array tmpArr = new Array();
             bool foundCross;
             ActionUnit unit2 = null;
+            for (i = 0; i < arr1.length; ++i)
             {
-                i = 0;
-                for (; i < arr1.length; ++i)
+                foundCross = false;
+                unit2 = (ActionUnit)arr1[i];
+                for (j = 0; j < tmpArr.length; ++j)
                 {
-                    foundCross = false;
-                    unit2 = (ActionUnit)arr1[i];
+                    ActionUnit unit3 = (ActionUnit)tmpArr[j];
+                    if (unit3.time == unit2.time)
                     {
-                        j = 0;
-                        for (; j < tmpArr.length; ++j)
-                        {
-                            ActionUnit unit3 = (ActionUnit)tmpArr[j];
-                            if (unit3.time == unit2.time)
-                            {
-                                unit3.zuhe.Push(unit2.zuhe[0]);
-                                foundCross = true;
-                                break;
-                            }
-                        }
+                        unit3.zuhe.Push(unit2.zuhe[0]);
+                        foundCross = true;
+                        break;
                     }
-                    if (!foundCross)
-                    {
-                        tmpArr.Push(unit2);
-                    }
+                }
+                if (!foundCross)
+                {
+                    tmpArr.Push(unit2);
                 }
             }
             arr1 = tmpArr;
+            for (i = 0; i < arr1.length; ++i)
             {
-                i = 0;
-                for (; i < arr1.length; ++i)
-                {
-                    Debug.Log(arr1[i]);
-                }
+                Debug.Log(arr1[i]);
             }
             acAr = OnTopicClick.level2;
             arr2 = OnTopicClick.actionArr2;
+            for (i = 0; i < acAr.Length; ++i)
             {
-                i = 0;
-                for (; i < acAr.Length; ++i)
+                unit = new ActionUnit();
+                unit.time = girl.animation[acAr[i]].length;
+                unit.zuhe.Push(acAr[i]);
+                arr2.Push(unit);
+            }
+            for (j = 0; j < acAr.Length; ++j)
+            {
+                for (k = j + 1; k < acAr.Length; ++k)
                 {
-                    unit = (new ActionUnit());
-                    unit.time = girl.animation[acAr[i]].length;
-                    unit.zuhe.Push(acAr[i]);
+                    unit = new ActionUnit();
+                    unit.time = girl.animation[acAr[j]].length + girl.animation[acAr[k]].length;
+                    unit.zuhe.Push(acAr[j] + "+" + acAr[k]);
                     arr2.Push(unit);
                 }
             }
+            for (i = 0; i < acAr.Length; ++i)
             {
-                j = 0;
-                for (; j < acAr.Length; ++j)
+                for (j = i + 1; j < acAr.Length; ++j)
                 {
+                    for (k = j + 1; k < acAr.Length; ++k)
                     {
-                        k = (j + 1);
-                        for (; k < acAr.Length; ++k)
-                        {
-                            unit = (new ActionUnit());
-                            unit.time = (girl.animation[acAr[j]].length + girl.animation[acAr[k]].length);
-                            unit.zuhe.Push(acAr[j] + "+" + acAr[k]);
-                            arr2.Push(unit);
-                        }
-                    }
-                }
-            }
-            {
-                i = 0;
-                for (; i < acAr.Length; ++i)
-                {
-                    {
-                        j = (i + 1);
-                        for (; j < acAr.Length; ++j)
-                        {
-                            {
-                                k = (j + 1);
-                                for (; k < acAr.Length; ++k)
-                                {
-                                    unit = (new ActionUnit());
-                                    unit.time = ((girl.animation[acAr[i]].length + girl.animation[acAr[j]].length) + girl.animation[acAr[k]].length);
-                                    unit.zuhe.Push(acAr[i] + "+" + acAr[j] + "+" + acAr[k]);
-                                    arr2.Push(unit);
-                                }
-                            }
-                        }
+                        unit = new ActionUnit();
+                        unit.time = girl.animation[acAr[i]].length + girl.animation[acAr[j]].length + girl.animation[acAr[k]].length;
+                        unit.zuhe.Push(acAr[i] + "+" + acAr[j] + "+" + acAr[k]);
+                        arr2.Push(unit);
                     }
                 }
             }
             arr2.Sort(new Array.Comparison(OnTopicClick.MyCompare));
-            tmpArr = (new Array());
+            tmpArr = new Array();
+            for (i = 0; i < arr2.length; ++i)
             {
-                i = 0;
-                for (; i < arr2.length; ++i)
+                foundCross = false;
+                unit2 = (ActionUnit)arr2[i];
+                for (j = 0; j < tmpArr.length; ++j)
                 {
-                    foundCross = false;
-                    unit2 = (ActionUnit)arr2[i];
+                    ActionUnit unit4 = (ActionUnit)tmpArr[j];
+                    if (unit4.time == unit2.time)
                     {
-                        j = 0;
-                        for (; j < tmpArr.length; ++j)
-                        {
-                            ActionUnit unit4 = (ActionUnit)tmpArr[j];
-                            if (unit4.time == unit2.time)
-                            {
-                                unit4.zuhe.Push(unit2.zuhe[0]);
-                                foundCross = true;
-                                break;
-                            }
-                        }
+                        unit4.zuhe.Push(unit2.zuhe[0]);
+                        foundCross = true;
+                        break;
                     }
-                    if (!foundCross)
-                    {
-                        tmpArr.Push(unit2);
-                    }
+                }
+                if (!foundCross)
+                {
+                    tmpArr.Push(unit2);
                 }
             }
             arr2 = tmpArr;
+            for (i = 0; i < arr2.length; ++i)
             {
-                i = 0;
-                for (; i < arr2.length; ++i)
-                {
-                    Debug.Log(arr2[i]);
-                }
+                Debug.Log(arr2[i]);
             }
             OnTopicClick.isinit = true;
         }
@@ -264,34 +210,28 @@ public class OnTopicClick : MonoBehaviour
         int i;
         float minDiff = 10000;
         ActionUnit bestUnit = null;
+        for (i = 0; i < animationList.length; ++i)
         {
-            i = 0;
-            for (; i < animationList.length; ++i)
+            ActionUnit tempUnit = (ActionUnit)animationList[i];
+            if (Mathf.Abs(tempUnit.time - dur) < minDiff)
             {
-                ActionUnit tempUnit = (ActionUnit)animationList[i];
-                if (Mathf.Abs(tempUnit.time - dur) < minDiff)
-                {
-                    minDiff = Mathf.Abs(tempUnit.time - dur);
-                    bestUnit = tempUnit;
-                }
+                minDiff = Mathf.Abs(tempUnit.time - dur);
+                bestUnit = tempUnit;
             }
         }
         int index = UnityEngine.Random.Range(0, bestUnit.zuhe.length);
         String[] animationNames = ((string)bestUnit.zuhe[index]).Split('+');
+        for (i = 0; i < animationNames.Length; ++i)
         {
-            i = 0;
-            for (; i < animationNames.Length; ++i)
+            string aniName = animationNames[i];
+            g.animation[aniName].speed = bestUnit.time / dur;
+            if (i == 0)
             {
-                string aniName = animationNames[i];
-                g.animation[aniName].speed = (bestUnit.time / dur);
-                if (i == 0)
-                {
-                    g.animation.CrossFade(aniName, 0.2f, PlayMode.StopAll);
-                }
-                else
-                {
-                    g.animation.CrossFadeQueued(aniName, 0.2f);
-                }
+                g.animation.CrossFade(aniName, 0.2f, PlayMode.StopAll);
+            }
+            else
+            {
+                g.animation.CrossFadeQueued(aniName, 0.2f);
             }
         }
     }
@@ -301,7 +241,7 @@ public class OnTopicClick : MonoBehaviour
         if (finishedClick)
         {
             this.finishedClick = false;
-            TopicType type = ((TopicType)(TalkDialogData.getSelTopicType()));
+            TopicType type = (TopicType)TalkDialogData.getSelTopicType();
             TopicTalkHistory talkHistory = null;
             if (Topic.hashmap.ContainsKey(type))
             {
@@ -310,14 +250,13 @@ public class OnTopicClick : MonoBehaviour
             }
             else
             {
-                talkHistory = (new TopicTalkHistory());
+                talkHistory = new TopicTalkHistory();
                 talkHistory.topicType = type;
                 Topic.hashmap.Add(type, talkHistory);
                 Debug.Log("New talk Hitory");
             }
             Talking.curTopicData = Topic.getTopicDataByType(type);
-            TopicData data = null;
-            data = Talking.curTopicData;
+            TopicData data = Talking.curTopicData;
             if (data != null)
             {
                 TalkDialogData.isAnswering = true;
@@ -348,9 +287,8 @@ public class OnTopicClick : MonoBehaviour
                 Debug.Log("After call GfC");
                 if (topicDialog != null)
                 {
-                    TweenPosition tween = null;
-                    tween = ((TweenPosition)(topicDialog.GetComponent("TweenPosition")));
-                    ((UITweener)(tween)).Play(true);
+                    TweenPosition tween = (TweenPosition)topicDialog.GetComponent("TweenPosition");
+                    tween.Play(true);
                 }
                 else
                 {
@@ -368,7 +306,7 @@ public class OnTopicClick : MonoBehaviour
                     this.finishedClick = true;
                     yield break;
                 }
-                myaudio = ((AudioClip)(Resources.Load("Talk/" + data.audios[selInd], typeof(AudioClip))));
+                myaudio = (AudioClip)Resources.Load("Talk/" + data.audios[selInd], typeof(AudioClip));
                 if (myaudio != null && PlayerData.getVoice())
                 {
                     OnActionClick.playAudio(myaudio);
@@ -388,12 +326,11 @@ public class OnTopicClick : MonoBehaviour
                     this.finishedClick = true;
                     yield break;
                 }
-                QuestionData question = null;
-                question = Question.randomQuestion(goodfeelChange);
+                QuestionData question = Question.randomQuestion(goodfeelChange);
                 if (question != null)
                 {
                     Talking.curQuestion = question;
-                    myaudio = ((AudioClip)(Resources.Load("Talk/" + question.audio, typeof(AudioClip))));
+                    myaudio = (AudioClip)Resources.Load("Talk/" + question.audio, typeof(AudioClip));
                     if (myaudio != null && PlayerData.getVoice())
                     {
                         OnActionClick.playAudio(myaudio);

@@ -353,13 +353,13 @@ public class Question : MonoBehaviour{
     
     public static QuestionData  randomQuestion (float delta){
         int r = 0;
-        QuestionData response = null;
+        QuestionData question = null;
         if (!(delta <= 0)){
             r = UnityEngine.Random.Range(0, goodQuestion.length);
-            response = (QuestionData) goodQuestion[r];
+            question = (QuestionData) goodQuestion[r];
         }
         else {
             r = UnityEngine.Random.Range(0, badQuestion.length);
-            response = (QuestionData) badQuestion[r];}
-        return response;}
+            question = (QuestionData) badQuestion[r];}
+        return question;}
 }

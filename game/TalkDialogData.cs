@@ -47,22 +47,22 @@ public class TalkDialogData : MonoBehaviour{
 	      itemNames.length = 2;
 	      itemNames[0] = new UnityScript.Lang.Array();
 	      itemNames[1] = new UnityScript.Lang.Array();
-	      UnityScript.Lang.Array _itemNames = (UnityScript.Lang.Array) itemNames[0];
-	      _itemNames.length = 5;
+	      UnityScript.Lang.Array itemNameArr = (UnityScript.Lang.Array) itemNames[0];
+	      itemNameArr.length = 5;
 	      topicTypeArr = (UnityScript.Lang.Array) itemTopicTypes[0];
-	      _itemNames[0] = Topic.getTopicTypeName((TopicType) topicTypeArr[0]);
-	      _itemNames[1] = Topic.getTopicTypeName((TopicType) topicTypeArr[1]);
-	      _itemNames[2] = Topic.getTopicTypeName((TopicType) topicTypeArr[2]);
-	      _itemNames[3] = Topic.getTopicTypeName((TopicType) topicTypeArr[3]);
-	      _itemNames[4] = Topic.getTopicTypeName((TopicType) topicTypeArr[4]);
-	      _itemNames = (UnityScript.Lang.Array) itemNames[1];
-	      _itemNames.length = 5;
+	      itemNameArr[0] = Topic.getTopicTypeName((TopicType) topicTypeArr[0]);
+	      itemNameArr[1] = Topic.getTopicTypeName((TopicType) topicTypeArr[1]);
+	      itemNameArr[2] = Topic.getTopicTypeName((TopicType) topicTypeArr[2]);
+	      itemNameArr[3] = Topic.getTopicTypeName((TopicType) topicTypeArr[3]);
+	      itemNameArr[4] = Topic.getTopicTypeName((TopicType) topicTypeArr[4]);
+	      itemNameArr = (UnityScript.Lang.Array) itemNames[1];
+	      itemNameArr.length = 5;
 	      topicTypeArr = (UnityScript.Lang.Array) itemTopicTypes[1];
-	      _itemNames[0] = Topic.getTopicTypeName((TopicType) topicTypeArr[0]);
-	      _itemNames[1] = Topic.getTopicTypeName((TopicType) topicTypeArr[1]);
-	      _itemNames[2] = Topic.getTopicTypeName((TopicType) topicTypeArr[2]);
-	      _itemNames[3] = Topic.getTopicTypeName((TopicType) topicTypeArr[3]);
-	      _itemNames[4] = Topic.getTopicTypeName((TopicType) topicTypeArr[4]);
+	      itemNameArr[0] = Topic.getTopicTypeName((TopicType) topicTypeArr[0]);
+	      itemNameArr[1] = Topic.getTopicTypeName((TopicType) topicTypeArr[1]);
+	      itemNameArr[2] = Topic.getTopicTypeName((TopicType) topicTypeArr[2]);
+	      itemNameArr[3] = Topic.getTopicTypeName((TopicType) topicTypeArr[3]);
+	      itemNameArr[4] = Topic.getTopicTypeName((TopicType) topicTypeArr[4]);
 	}
 	public static object getSelName (){
 		UnityScript.Lang.Array typeItems = (UnityScript.Lang.Array) itemNames[typeSel];

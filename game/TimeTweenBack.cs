@@ -6,14 +6,13 @@ using System.Collections.Generic;
 
 [Serializable]
 public class TimeTweenBack: MonoBehaviour {
-	public virtual IEnumerator  timeTweenBack ( float t, bool d  )
+	public virtual IEnumerator  timeTweenBack ( float t, bool forward  )
 	{
 		yield return new WaitForSeconds (t);
 				
-		TweenPosition mytween = null;
-		mytween = (TweenPosition)GetComponent("TweenPosition");
+		TweenPosition mytween = (TweenPosition)GetComponent("TweenPosition");
 		if (mytween != null) {
-			mytween.Play(d);
+			mytween.Play(forward);
 		} else
 			Debug.Log("TweenPosition is null");
 	}

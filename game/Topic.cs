@@ -12,7 +12,7 @@ public class TopicData{
 	public int selectedIndex;	
 	
 	public virtual void randomSelectedIndex(){
-		selectedIndex = UnityEngine.Random.Range(0, ((System.Array)(messages)).Length);
+		selectedIndex = UnityEngine.Random.Range(0, messages.Length);
 	}
 }
 
@@ -37,7 +37,7 @@ public class TopicTalkHistory {
 		Debug.Log("lastlastTime: "+lastlastTime);
 	}
 	
-	public virtual int getLastLastTimeSpam(){
+	public virtual int getLastLastTimeSpan(){
 		int dd;
 		if (lastlastTime != null) {
 			TimeSpan ts = DateTime.Now.Subtract (lastlastTime);
@@ -55,7 +55,7 @@ public class TopicTalkHistory {
 	
 	public virtual bool isFarAway ()
 	{
-		int i = getLastLastTimeSpam ();
+		int i = getLastLastTimeSpan ();
 		return i > maxDur;
 	}
 }
@@ -254,11 +254,11 @@ public class Topic : MonoBehaviour {
 	
 	public static object getAudioByResponse ( ResponseType t  )
 	{
-		object len;
+		object clip;
 		if (audioMap == null)
-			len = null;
+			clip = null;
 		else
-			len = audioMap[t];
-		return len;
+			clip = audioMap[t];
+		return clip;
 	}
 }

@@ -7,7 +7,7 @@ public class UpdateGoodfeelText: MonoBehaviour {
 	
 	public virtual void  Update (){
 	  int flr = (int)(PlayerData.getGoodfeeling()*1000);
-		float f = (float)(flr/10f);
+		float f = flr/10f;
 		label.text =  string.Format("{0:f1}", f)+"%";
 	}
 	

@@ -9,8 +9,8 @@ public class UpdateMessage: MonoBehaviour {
 	
 	public virtual void  Update (){
 	
-	  UnityScript.Lang.Array items=(UnityScript.Lang.Array)GiftDialogData.itemNames[(int)GiftDialogData.typeSel];
+	  UnityScript.Lang.Array items=(UnityScript.Lang.Array)GiftDialogData.itemNames[GiftDialogData.typeSel];
 	 
-	  label.text = (String)items[(int)GiftDialogData.itemSel];
+	  label.text = (String)items[GiftDialogData.itemSel];
 	}
 }

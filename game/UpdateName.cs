@@ -29,10 +29,9 @@ public class UpdateName : MonoBehaviour
 		}
 		UnityScript.Lang.Array arr = null;
 		arr = dialogdata.getTab(GDialog.tabsel);
-		int i = default(int);
+		int i = 0;
 		UILabel lb = null;
 		GAction act = null;
-		i = 0;
 		while (i < lbArr.Length){
 			lb = lbArr[i];
 			if (i < arr.length)

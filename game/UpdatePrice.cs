@@ -14,7 +14,7 @@ public class UpdatePrice: MonoBehaviour {
 	
 	public virtual void  Update () {
 		
-		UnityScript.Lang.Array items=(UnityScript.Lang.Array)GiftDialogData.itemPrices[(int)GiftDialogData.typeSel];
+		UnityScript.Lang.Array items=(UnityScript.Lang.Array)GiftDialogData.itemPrices[GiftDialogData.typeSel];
 	
 		int s = (int)items[0];
 	  	lb0.text = s + string.Empty;

@@ -13,7 +13,7 @@ public class UpdateTalkItemName: MonoBehaviour {
 	
 	
 	public virtual void  Update (){
-		UnityScript.Lang.Array items=(UnityScript.Lang.Array)TalkDialogData.itemNames[(int)TalkDialogData.typeSel];
+		UnityScript.Lang.Array items=(UnityScript.Lang.Array)TalkDialogData.itemNames[TalkDialogData.typeSel];
 	
 		String s = (String)items[0];
 

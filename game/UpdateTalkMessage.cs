@@ -7,8 +7,8 @@ public class UpdateTalkMessage: MonoBehaviour {
 	public UILabel label;
 	
 	public virtual void  Update (){
-	  UnityScript.Lang.Array items=(UnityScript.Lang.Array)TalkDialogData.itemNames[(int)TalkDialogData.typeSel];
+	  UnityScript.Lang.Array items=(UnityScript.Lang.Array)TalkDialogData.itemNames[TalkDialogData.typeSel];
 	 
-	  label.text = (String)items[(int)TalkDialogData.itemSel];
+	  label.text = (String)items[TalkDialogData.itemSel];
 	}
 }

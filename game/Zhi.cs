@@ -49,19 +49,16 @@ public class Zhi : MonoBehaviour
 
         if (!thrown && GameStat.go)
         {
-            int zhouMS = 0;
             // Integer Random.Range excludes its upper bound, so the forward force is 40 to 399 and
             // the sideways push below is -10 to 9.
-            zhouMS = UnityEngine.Random.Range(40, 400);
+            int forwardForce = UnityEngine.Random.Range(40, 400);
             this.rigidbody.useGravity = true;
-            this.rigidbody.AddForce(zhouMS * Vector3.forward);
+            this.rigidbody.AddForce(forwardForce * Vector3.forward);
             this.rigidbody.AddTorque(2000 * Vector3.right);
-            int tempxnum = 0;
-            tempxnum = UnityEngine.Random.Range(-10, 10);
-            this.rigidbody.AddForce(tempxnum * Vector3.right);
-            int tempjzhou = 0;
-            tempjzhou = UnityEngine.Random.Range(0, 2) * 30;
-            this.rigidbody.AddTorque(tempjzhou * Vector3.forward);
+            int sideForce = UnityEngine.Random.Range(-10, 10);
+            this.rigidbody.AddForce(sideForce * Vector3.right);
+            int forwardTorque = UnityEngine.Random.Range(0, 2) * 30;
+            this.rigidbody.AddTorque(forwardTorque * Vector3.forward);
             thrown = true;
         }
 
