@@ -36,6 +36,6 @@ public class AnimationInitializer : MonoBehaviour
         this.animation["level2pa2zuo"].layer = 5;
         this.animation["level2pa2gui"].layer = 5;
         this.animation["level2gu2pa"].layer = 5;
-    } //-- function Start
+    }
 
 }

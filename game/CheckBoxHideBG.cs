@@ -24,6 +24,6 @@ public class CheckBoxHideBG : MonoBehaviour
     }
     public virtual void OnClick()
     {
-    } //-- function OnClick
+    }
 
 }

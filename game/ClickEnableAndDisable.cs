@@ -24,6 +24,6 @@ public class ClickEnableAndDisable : MonoBehaviour
         {
             disableArr[i].SetActiveRecursively(false);
         }
-    } //-- function OnClick
+    }
 
 }

@@ -30,6 +30,6 @@ public class DisableObjectOnStart : MonoBehaviour
         if (obj5 != null)
             obj5.gameObject.active = false;
 
-    } //-- function Start
+    }
 
 }

@@ -11,6 +11,6 @@ public class DownloadCoin : MonoBehaviour
     public virtual void OnClick()
     {
         ADUtils.GoToGainScore();
-    } //-- function OnClick
+    }
 
 }

@@ -13,6 +13,6 @@ public class FixScreen : MonoBehaviour
     {
         this.transform.localScale = new Vector3(Screen.width, Screen.height, 1);
 
-    } //-- function Start
+    }
 
 }

@@ -156,7 +156,7 @@ public class GiftDialogData : MonoBehaviour
     {
         Array row = (Array)itemGoodfeels[typeSel];
         return row[itemSel];
-    } //-- function getSelGoodfeel
+    }
     
     /// <summary>
     /// Same two-step lookup on the names table; for example, typeSel 2 and itemSel 0 return row 2's
@@ -167,7 +167,7 @@ public class GiftDialogData : MonoBehaviour
         Array row = (Array)itemNames[typeSel];
         return row[itemSel];
 
-    } //-- function getSelName
+    }
 
     /// <summary>
     /// Returns a boxed int. For typeSel 1 and itemSel 3 it yields 1800 when the level is 1, and
@@ -178,6 +178,6 @@ public class GiftDialogData : MonoBehaviour
         Array row = (Array)itemPrices[typeSel];
         return row[itemSel];
 
-    } //-- function getSelPrice
+    }
 
 }

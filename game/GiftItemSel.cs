@@ -14,6 +14,6 @@ public class GiftItemSel : MonoBehaviour
     {
         GiftDialogData.itemSel = item;
 
-    } //-- function OnClick
+    }
 
 }

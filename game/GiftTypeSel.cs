@@ -13,6 +13,6 @@ public class GiftTypeSel : MonoBehaviour
     public virtual void OnClick()
     {
         GiftDialogData.typeSel = type;
-    } //-- function OnClick
+    }
 
 }

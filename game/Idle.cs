@@ -86,7 +86,7 @@ public class Idle : MonoBehaviour
                 }
         }
 
-    } //-- function Update
+    }
 
     public Idle()
     {

@@ -20,6 +20,6 @@ public class LightItemSel : MonoBehaviour
             else
                 arr[i].gameObject.active = false;
         }
-    } //-- function Update
+    }
 
 }

@@ -21,6 +21,6 @@ public class LightTypeSel : MonoBehaviour
             else
                 arr[i].gameObject.active = false;
         }
-    } //-- function Update
+    }
 
 }

@@ -39,6 +39,6 @@ public class NextRoundClick : MonoBehaviour
         win.gameObject.SetActiveRecursively(false);
         lose.gameObject.SetActiveRecursively(false);
         this.gameObject.SetActiveRecursively(false);
-    } //-- function OnClick
+    }
     
 }

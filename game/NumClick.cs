@@ -40,6 +40,6 @@ public class NumClick : MonoBehaviour
             BetValue.bai = num;
         else
             BetValue.qian = num;
-    } //-- function OnClick
+    }
 
 }

@@ -20,6 +20,6 @@ public class OkNum : MonoBehaviour
         GameStat.xiazhu = num;
         GameStat.goldcount -= num;
         Debug.Log(GameStat.goldcount);
-    } //-- function OnClick
+    }
 
 }

@@ -24,6 +24,6 @@ public class ResetNum : MonoBehaviour
         BetValue.shi = 0;
         BetValue.bai = 0;
         BetValue.qian = 0;
-    } //-- function OnClick
+    }
 
 }

@@ -14,6 +14,6 @@ public class UpdateGoldShowText : MonoBehaviour
     public virtual void Update()
     {
         label.text = GameStat.goldcount + string.Empty;
-    } //-- function Update
+    }
 
 }

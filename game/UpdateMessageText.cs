@@ -13,6 +13,6 @@ public class UpdateMessageText : MonoBehaviour
     public virtual void Update()
     {
         label.text = GameStat.message;
-    } //-- function Update
+    }
 
 }

@@ -12,6 +12,6 @@ public class WhenCasinoLoad : MonoBehaviour
     public virtual void Start()
     {
         GameStat.goldcount = PlayerData.getGold();
-    } //-- function Start
+    }
 
 }

@@ -62,6 +62,6 @@ public class Zhi : MonoBehaviour
             thrown = true;
         }
 
-    } //-- function Update
+    }
 
 }
