@@ -49,10 +49,9 @@ public class CoinClick: MonoBehaviour {
 		o.parent = parentpanel.transform;
 		o.localScale = new Vector3(48f,48f,1f);
 		
-		float f = o.localPosition.y + 80;
-		Vector3 vvv= o.localPosition;
-		vvv.y=f;
-		o.localPosition = vvv;
+		Vector3 labelPos= o.localPosition;
+		labelPos.y += 80;
+		o.localPosition = labelPos;
 		
 		UILabel label  = (UILabel) o.gameObject.GetComponent("UILabel");
 		

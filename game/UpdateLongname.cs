@@ -31,8 +31,7 @@ public class UpdateLongname : MonoBehaviour
 		{
 			return ;
 		}
-		GAction act = null;
-		act = dialogdata.getAction(GDialog.tabsel, GDialog.itemsel);
+		GAction act = dialogdata.getAction(GDialog.tabsel, GDialog.itemsel);
 		Debug.Log(new StringBuilder("action: ").Append(act.name).ToString());
 		label.text = act.longname;
 	}

@@ -27,8 +27,7 @@ public class UpdateName : MonoBehaviour
 		{
 			return ;
 		}
-		UnityScript.Lang.Array arr = null;
-		arr = dialogdata.getTab(GDialog.tabsel);
+		UnityScript.Lang.Array arr = dialogdata.getTab(GDialog.tabsel);
 		int i = 0;
 		UILabel lb = null;
 		GAction act = null;
