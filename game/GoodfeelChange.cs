@@ -116,8 +116,6 @@ public class GoodfeelChange : MonoBehaviour
 				
 				Vector3 sp = sprite.transform.localPosition;
 				sp.x = 100;
-				sprite.transform.localPosition = sp;
-				sp = sprite.transform.localPosition;
 				sp.y = 0;
 				sprite.transform.localPosition = sp;
 				
@@ -151,8 +149,6 @@ public class GoodfeelChange : MonoBehaviour
 					sprite.transform.parent = centerAnchor.transform;
 					Vector3 sp = sprite.transform.localPosition;
 					sp.x = 0;
-					sprite.transform.localPosition = sp;
-					sp = sprite.transform.localPosition;
 					sp.y = 0;
 					sprite.transform.localPosition = sp;
 					
@@ -188,8 +184,6 @@ public class GoodfeelChange : MonoBehaviour
 					
 					Vector3 sp = sprite.transform.localPosition;
 					sp.x = 0;
-					sprite.transform.localPosition = sp;
-					sp = sprite.transform.localPosition;
 					sp.y = 0;
 					sprite.transform.localPosition = sp;
 					
@@ -220,8 +214,6 @@ public class GoodfeelChange : MonoBehaviour
 				
 				Vector3 sp = sprite.transform.localPosition;
 				sp.x = 120;
-				sprite.transform.localPosition = sp;
-				sp = sprite.transform.localPosition;
 				sp.y = 0;
 				sprite.transform.localPosition = sp;
 				
