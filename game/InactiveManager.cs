@@ -39,12 +39,8 @@ public class InactiveManager : MonoBehaviour
 	}
 	public static void activeObj(GameObject obj)
 	{
-		if (cache == null)
-			cache = new Hashtable();
 		obj.SetActiveRecursively(true);
-		if (cache.ContainsKey(obj.name))
-			cache.Remove(obj.name);
-		cache.Add(obj.name, obj);
+		InactiveManager.addObj(obj);
 	}
 	public static void activeObj(string name)
 	{
